@@ -1,0 +1,16 @@
+using MediatR;
+
+namespace Galdelin.Domain.Commands.Devices.Commands;
+
+/// <summary>
+/// Device-only instruction; returns instruction bytes.
+/// </summary>
+public class TransferDeviceToMVCommand : BaseDeviceCommand, IRequest<byte[]>, IHasUniqueId
+{
+    public TransferDeviceToMVCommand(string issuedBy) : base(issuedBy)
+    {
+    }
+
+    public override string MessageId => Guid.NewGuid().ToString();
+    public override string RoutingKey => UniqueId.ToString();
+}

@@ -1,0 +1,23 @@
+using Galdelin.Core.Commands;
+using MediatR;
+
+namespace Galdelin.Domain.Commands.Identity;
+
+/// <summary>
+/// Deletion is keyed on the user alone.
+/// </summary>
+public class DeleteUserCommand : BaseCommand, IRequest<bool>
+{
+    public DeleteUserCommand(Guid userId, string issuedBy) : base(issuedBy)
+    {
+        UserId = userId;
+    }
+
+    public Guid UserId { get; set; }
+
+    /// <summary>
+    /// Id equals the user id, so repeated deletions of one user share one message id.
+    /// </summary>
+    public override string MessageId => UserId.ToString();
+    public override string RoutingKey => UserId.ToString();
+}

@@ -1,0 +1,38 @@
+using Galdelin.Domain.Data.Location;
+using Galdelin.Domain.Exceptions;
+using MediatR;
+
+namespace Galdelin.Domain.Commands.Objects
+{
+    /// <summary>
+    /// Records an object entering a geozone; the handler returns a nullable long.
+    /// </summary>
+    public class AddObjectToGeozoneCommand : BaseCommand, IRequest<long?>, IHasUniqueId
+    {
+        public Guid UniqueId { get; set; }
+
+        public Guid GeozoneUniqueId { get; set; }
+
+        public DateTime LastSeen { get; set; }
+
+        public LocationInfo ReportedLocation { get; set; }
+
+        public Guid ReportingDevice { get; set; }
+
+        public AddObjectToGeozoneCommand()
+            : base(string.Empty)
+        { }
+
+        public AddObjectToGeozoneCommand(string issuedBy)
+            : base(issuedBy)
+        {
+        }
+
+        /// <summary>
+        /// Message id is the object's UniqueId, so two entries for one object share it.
+        /// </summary>
+        public override string MessageId => UniqueId.ToString();
+
+        public override string RoutingKey => UniqueId.ToString();
+    }
+}

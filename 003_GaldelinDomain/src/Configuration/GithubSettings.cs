@@ -1,0 +1,7 @@
+namespace Galdelin.Domain.Configuration
+{
+    public class GithubSettings
+    {
+        public string AccessToken { get; set; }
+    }
+}

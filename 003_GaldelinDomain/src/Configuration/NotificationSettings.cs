@@ -1,0 +1,7 @@
+namespace Galdelin.Domain.Configuration
+{
+    public class NotificationSettings
+    {
+        public bool SendEmailOnUserCreation { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Galdelin.Domain.Enums.ApiIntegrations;
+
+/// <summary>
+/// NONE is 0, the default.
+/// </summary>
+public enum EApiDirection
+{
+    NONE,
+    INPUT,
+	OUTPUT
+}

@@ -1,0 +1,11 @@
+namespace Galdelin.Domain.Enums;
+
+/// <summary>
+/// NONE is 0, the default.
+/// </summary>
+public enum EIconCategory
+{
+    NONE,
+    GEOFENCE,
+    BADGE
+}

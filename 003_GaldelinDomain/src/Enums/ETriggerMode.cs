@@ -1,0 +1,13 @@
+namespace Galdelin.Domain.Enums;
+
+/// <summary>
+/// NONE is 0, the default.
+/// </summary>
+public enum ETriggerMode
+{
+	NONE,
+	Latching,
+	NonLatching,
+	Ground,
+	Positive
+}

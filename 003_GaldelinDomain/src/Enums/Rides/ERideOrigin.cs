@@ -1,0 +1,13 @@
+namespace Galdelin.Domain.Enums.Rides
+{
+    /// <summary>
+    /// NONE is 0, the default.
+    /// </summary>
+    public enum ERideOrigin
+    {
+        NONE,
+        CALCULATED,
+        REPROCESSED,
+        LEGACY
+    }
+}

@@ -1,0 +1,12 @@
+namespace Galdelin.Domain.Enums.Rides
+{
+    /// <summary>
+    /// NONE is 0, the default.
+    /// </summary>
+    public enum ERideStatus
+	{
+        NONE,
+        PENDING,
+		COMPLETE
+	}
+}

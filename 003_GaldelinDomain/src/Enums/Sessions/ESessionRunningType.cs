@@ -1,0 +1,12 @@
+namespace Galdelin.Domain.Enums.Sessions
+{
+    /// <summary>
+    /// NONE is 0, the default.
+    /// </summary>
+    public enum ESessionRunningType
+    {
+        NONE,
+        START,
+        END
+    }
+}

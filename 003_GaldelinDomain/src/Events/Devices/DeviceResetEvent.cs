@@ -1,0 +1,17 @@
+using Galdelin.Domain.Entities;
+using Galdelin.Domain.Enums;
+using Galdelin.Domain.Traits;
+
+namespace Galdelin.Domain.Events.Devices;
+
+/// <summary>
+/// Marked admin-global. It is stored in the device's stream for the current UTC month.
+/// </summary>
+public class DeviceResetEvent : BaseEvent, IAdminGlobalEvent
+{
+    public override string StreamId => $"devices-{UniqueId}-{DateTime.UtcNow:yyyyMM}";
+    public override string EventCategory => "devices";
+    public Guid UniqueId { get; set; }
+    public string? SerialNumber { get; set; }
+    public EDeviceType DeviceType { get; set; }
+}

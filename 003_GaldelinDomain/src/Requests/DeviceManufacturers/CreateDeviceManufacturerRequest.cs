@@ -1,0 +1,9 @@
+namespace Galdelin.Domain.Requests.DeviceManufacturers;
+
+public class CreateDeviceManufacturerRequest : BaseRequest
+{
+    /// <summary>
+    /// Nullable, so a missing name stays null.
+    /// </summary>
+    public string? ManufacturerName { get; set; }
+}

@@ -1,0 +1,10 @@
+namespace Galdelin.Domain.Traits
+{
+    /// <summary>
+    /// Event tied to a single user.
+    /// </summary>
+    public interface IUserEvent
+    {
+        public Guid UserId { get; set; }
+    }    
+}
