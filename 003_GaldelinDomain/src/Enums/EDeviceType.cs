@@ -12,5 +12,7 @@ public enum EDeviceType
     SYLEVEX_ST2,
     GALDELIN_ER,
     MOBILE_RED,
-    KUBOTA
+    KUBOTA,
+    Tape,
+    Badge
 }

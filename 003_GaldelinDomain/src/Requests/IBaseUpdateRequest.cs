@@ -1,5 +1,3 @@
-using Galdelin.Domain.Constants;
-using Galdelin.Domain.Services.Formatters;
 
 namespace Galdelin.Domain.Requests
 {

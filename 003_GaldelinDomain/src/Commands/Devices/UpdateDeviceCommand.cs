@@ -1,4 +1,3 @@
-using Galdelin.Core.Commands;
 using Galdelin.Domain.Commands.Attributes;
 using Galdelin.Domain.Consts;
 using Galdelin.Domain.Data.Location;

@@ -1,4 +1,3 @@
-using Galdelin.Core.Commands;
 using MediatR;
 
 namespace Galdelin.Domain.Commands.Identity;

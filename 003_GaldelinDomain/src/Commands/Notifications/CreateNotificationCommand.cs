@@ -1,4 +1,3 @@
-using Galdelin.Core.Commands;
 using Galdelin.Domain.Enums;
 using MediatR;
 

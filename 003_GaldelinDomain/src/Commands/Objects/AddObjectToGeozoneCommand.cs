@@ -1,5 +1,4 @@
 using Galdelin.Domain.Data.Location;
-using Galdelin.Domain.Exceptions;
 using MediatR;
 
 namespace Galdelin.Domain.Commands.Objects

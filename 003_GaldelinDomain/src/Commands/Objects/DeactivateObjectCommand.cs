@@ -1,4 +1,3 @@
-using Galdelin.Domain.Exceptions;
 
 namespace Galdelin.Domain.Commands.Objects
 {

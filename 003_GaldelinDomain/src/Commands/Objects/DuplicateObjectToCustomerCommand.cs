@@ -1,4 +1,3 @@
-using Galdelin.Domain.Exceptions;
 using MediatR;
 
 namespace Galdelin.Domain.Commands.Objects

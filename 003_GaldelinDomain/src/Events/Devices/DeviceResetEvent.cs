@@ -1,4 +1,3 @@
-using Galdelin.Domain.Entities;
 using Galdelin.Domain.Enums;
 using Galdelin.Domain.Traits;
 

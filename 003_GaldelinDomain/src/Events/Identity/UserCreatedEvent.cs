@@ -1,4 +1,3 @@
-using Galdelin.Domain.Data.Identity;
 
 namespace Galdelin.Domain.Events.Identity;
 public class UserCreatedEvent

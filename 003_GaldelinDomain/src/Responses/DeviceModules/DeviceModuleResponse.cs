@@ -1,4 +1,3 @@
-using Galdelin.Domain.Responses.Modules;
 
 namespace Galdelin.Domain.Responses.DeviceModules;
 

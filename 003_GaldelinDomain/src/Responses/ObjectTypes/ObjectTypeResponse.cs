@@ -9,7 +9,7 @@ namespace Galdelin.Domain.Responses.ObjectTypes;
 /// <summary>
 /// Object type with its parent, fields, device types and services.
 /// </summary>
-public sealed class ObjectTypeResponse : BaseResponse, IHasUniqueId
+public class ObjectTypeResponse : BaseResponse, IHasUniqueId
 {
     public string Name { get; set; }
 

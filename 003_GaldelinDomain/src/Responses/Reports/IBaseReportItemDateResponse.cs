@@ -1,4 +1,3 @@
-using Galdelin.Domain.Responses.ItemGroups;
 using Galdelin.Domain.Responses.Reports;
 
 namespace Galdelin.Domain.Responses.Reports

@@ -7,7 +7,7 @@ namespace Galdelin.Domain.Responses.Services;
 /// <summary>
 /// Summary of a service; the counts can be filled without loading the Fields list itself.
 /// </summary>
-public sealed class ServiceResponse : BaseResponse, IHasUniqueId
+public class ServiceResponse : BaseResponse, IHasUniqueId
 {
     public string Name { get; set; }
 

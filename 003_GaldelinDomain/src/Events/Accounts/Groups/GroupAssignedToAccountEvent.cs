@@ -1,3 +1,5 @@
+using Galdelin.Domain.Traits;
+
 using Galdelin.Domain.Requests.AlarmDesk;
 
 namespace Galdelin.Domain.Events.Accounts.Groups;

@@ -1,3 +1,5 @@
+using Galdelin.Domain.Traits;
+
 namespace Galdelin.Domain.Events.Accounts.Users;
 
 /// <summary>

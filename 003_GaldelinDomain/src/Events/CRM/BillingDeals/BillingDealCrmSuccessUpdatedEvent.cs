@@ -1,7 +1,6 @@
 using Galdelin.Domain.Requests.CRM;
 using Galdelin.Domain.Responses.CRM.Accounts;
 using Galdelin.Domain.Responses.CRM.BillingDeals;
-using Galdelin.Domain.Responses.CRM.Objects;
 using Galdelin.Domain.Traits;
 
 namespace Galdelin.Domain.Events.CRM.BillingDeals;

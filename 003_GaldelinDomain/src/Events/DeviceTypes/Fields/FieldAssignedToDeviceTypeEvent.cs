@@ -1,4 +1,3 @@
-using Galdelin.Domain.Entities;
 
 namespace Galdelin.Domain.Events.DeviceTypes.Fields;
 

@@ -1,4 +1,3 @@
-using Galdelin.Domain.Entities;
 using MediatR;
 
 namespace Galdelin.Domain.Events.DeviceTypes.Fields;

@@ -1,4 +1,3 @@
-using Galdelin.Domain.Responses.Geozones;
 using Galdelin.Domain.Responses.Alarms;
 
 namespace Galdelin.Domain.Responses.Accounts.Objects;
