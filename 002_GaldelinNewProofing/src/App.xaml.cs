@@ -18,10 +18,14 @@ using ResourceDictionary = Microsoft.Maui.Controls.ResourceDictionary;
 using Page = Microsoft.Maui.Controls.Page;
 using MessageHandler = CommunityToolkit.Mvvm.Messaging.MessageHandler<object, Microsoft.Maui.Controls.Application>;
 using Galdelin.NewProofing.Controls;
+#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Platform.Android;
+#endif
 using Colors = Microsoft.Maui.Graphics.Colors;
+#if ANDROID
 using Android.Views;
 using Android.Graphics;
+#endif
 using Microsoft.Identity.Client;
 using Microsoft.Maui.Layouts;
 using AppShell = Galdelin.NewProofing.AppShell;
@@ -29,7 +33,6 @@ using Microsoft.Maui.Platform;
 
 namespace Galdelin.NewProofing;
 
-[XamlFilePath("App.xaml")]
 public partial class App : Application
 {
     private static App? app;
@@ -68,6 +71,7 @@ public partial class App : Application
     }
     private void SetupHandlers()
     {
+#if ANDROID
         EntryHandler.Mapper.AppendToMapping("Borderless", (handler, view) =>
         {
             if (view is BorderlessEntry)
@@ -96,6 +100,7 @@ public partial class App : Application
             // Applies to every Entry, giving text and placeholder a 10-pixel left inset.
             handler.PlatformView.SetPadding(10, 0, 0, 0);
         });
+#endif
     }
     private void SetLanguage()
     {

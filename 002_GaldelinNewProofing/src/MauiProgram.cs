@@ -1,6 +1,8 @@
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Interface;
+#if ANDROID
 using Galdelin.NewProofing.Platforms.Android.Handlers;
+#endif
 using Galdelin.NewProofing.Services;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
@@ -11,8 +13,8 @@ using Galdelin.NewProofing.ViewModels;
 using Galdelin.NewProofing.Views;
 using CommunityToolkit.Maui;
 using Microsoft.ApplicationInsights.Extensibility;
+using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.ApplicationInsights;
-using SkiaSharp.Views.Maui.Handlers;
 
 namespace Galdelin.NewProofing;
 /// <summary>
@@ -25,6 +27,27 @@ public static class MauiProgram
     /// Used as the Application Insights connection string in AppInsightConfiguration.
     /// </summary>
     public const string connectionString = "InstrumentationKey=<instrumentation-key>;IngestionEndpoint=https://northeurope-2.in.applicationinsights.azure.com/;LiveEndpoint=https://northeurope.livediagnostics.monitor.azure.com/";
+
+    /// <summary>
+    /// The app's start: the platform (MainApplication on Android) calls this to build the app with
+    /// its services, view models, pages and logging.
+    /// </summary>
+    public static MauiApp CreateMauiApp()
+    {
+        var builder = MauiApp.CreateBuilder();
+        builder
+            .UseMauiApp<App>()
+            .UseMauiCommunityToolkit()
+            .RegisterAppServices()
+            .RegisterViewModels()
+            .RegisterViews()
+            .AppInsightConfiguration();
+#if ANDROID
+        builder.ConfigureMauiHandlers(handlers => handlers.AddHandler<Entry, EntryHandler>());
+#endif
+        return builder.Build();
+    }
+
     /// <summary>
     /// Register All Services 
     /// </summary>

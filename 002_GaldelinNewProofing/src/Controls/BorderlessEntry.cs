@@ -11,5 +11,10 @@ namespace Galdelin.NewProofing.Controls
         {
             
         }
+
+        /// <summary>
+        /// Wraps this entry in the app's rounded border (see <see cref="NewProofing.Helpers.ServiceHelper.AddBorder"/>).
+        /// </summary>
+        public Border AddBorder() => NewProofing.Helpers.ServiceHelper.AddBorder(this);
     }
 }

@@ -17,7 +17,7 @@ public class InstallationHelper
         {
             Name = StateHelper.UserData.FirstName + " " + StateHelper.UserData.LastName,
             UserId = StateHelper.UserData.UniqueId,
-            InstallationType = EInstallationType.WhiteLabel
+            InstallationType = EInstallationType.NEW
         };
         var res = await _apiService.StartInstallation(StateHelper.IdToken, obj);
         if (res is not null)

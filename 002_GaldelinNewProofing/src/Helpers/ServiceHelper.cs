@@ -1,20 +1,26 @@
 using System.Security.Claims;
 using Microsoft.Maui.Platform;
 using Microsoft.Maui.LifecycleEvents;
+#if ANDROID
 using Android.Content;
 using Android.Views.InputMethods;
 using Android.Views;
+#endif
 using Galdelin.NewProofing.Views;
 using Galdelin.NewProofing.Services.Navigation;
+#if ANDROID
 using Android.Runtime;
 using Android.Widget;
+#endif
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.Domain.Responses.UserSettings;
 using Galdelin.NewProofing.MSALClient;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Identity.Client;
 using Microsoft.Maui.Handlers;
+#if ANDROID
 using Microsoft.Maui.Controls.Compatibility.Platform.Android;
+#endif
 
 namespace Galdelin.NewProofing.Helpers;
 /// <summary>
@@ -26,8 +32,9 @@ public static class ServiceHelper
     public static INavigationService NavigationService => GetService<INavigationService>();
 
     public static TService GetService<TService>() => Current.GetService<TService>();
-    public static IServiceProvider Current => MauiApplication.Current.Services;
+    public static IServiceProvider Current => IPlatformApplication.Current.Services;
 
+#if ANDROID
     public static void RemoveBorder(Entry _entry)
     {
         // A handler mapping applies to every Entry the handler creates, not only the one passed
@@ -37,6 +44,7 @@ public static class ServiceHelper
             handler.PlatformView.SetBackgroundColor(Android.Graphics.Color.Transparent); // Remove all borders
         });
     }
+#endif
 
     public static Border AddBorder(Entry _entry)
     {

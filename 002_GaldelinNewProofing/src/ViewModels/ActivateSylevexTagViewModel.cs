@@ -1,4 +1,4 @@
-using Galdelin.Domain.Requests.Devices.AirLiteSt2;
+using Galdelin.Domain.Requests.Devices.Sylevex;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Helpers.Localization;
 using Galdelin.NewProofing.Interface;
@@ -7,7 +7,6 @@ using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;
 using Galdelin.NewProofing.Sylevex.Enums;
-using Galdelin.NewProofing.Sylevex.Extensions;
 using Galdelin.NewProofing.Sylevex.Handlers;
 using Galdelin.NewProofing.Sylevex.Interface;
 using Galdelin.NewProofing.Sylevex.Model;
@@ -28,7 +27,6 @@ using System.Threading.Tasks;
 
 using Command = Microsoft.Maui.Controls.Command;
 
-using Microsoft.Datasync.Client.Offline;
 using Newtonsoft.Json.Linq;
 
 namespace Galdelin.NewProofing.ViewModels
@@ -503,11 +501,11 @@ namespace Galdelin.NewProofing.ViewModels
 
             var currentLocation = await Geolocation.GetLocationAsync(new GeolocationRequest(GeolocationAccuracy.Best));
 
-            var activationInfo = new ActivationInfo
+            var activationInfo = new ActivateSylevexSt2DeviceRequest
             {
                 ActivationDate = TagActivationService.GetDateTimeBasedOnActivationTime(beaconEvent.Beacon.time),
-                Antenna = beaconEvent.Beacon.antenna,
-                Device = beaconEvent.Beacon.id,
+                Antenna = Convert.ToInt32(beaconEvent.Beacon.antenna),
+                SerialNumber = beaconEvent.Beacon.id,
                 Joined = beaconEvent.Beacon.joined,
                 Temperature = beaconEvent.Beacon.temperature,
                 Voltage = beaconEvent.Beacon.voltage,
@@ -515,7 +513,7 @@ namespace Galdelin.NewProofing.ViewModels
                 Latitude = currentLocation?.Latitude,
                 Longitude = currentLocation?.Longitude,
                 PhoneName = DeviceInfo.Name,
-                ClientId = beaconEvent.Beacon.id,
+                CustomerId = beaconEvent.Beacon.id,
             };
         }
 

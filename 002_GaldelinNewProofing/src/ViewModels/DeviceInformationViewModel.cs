@@ -6,14 +6,12 @@ using System.Collections.ObjectModel;
 using Galdelin.Domain.Responses.DeviceTypes;
 using Galdelin.Domain.Responses.Objects;
 using Galdelin.Domain.Responses.ObjectTypes;
-using Galdelin.Domain.Responses.States;
 using Galdelin.NewProofing.Enums;
-using Galdelin.NewProofing.Exceptions;
 using Galdelin.NewProofing.Extensions;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.NewProofing.Helpers.Extensions;
 using Galdelin.NewProofing.Helpers.Localization;
 using Galdelin.NewProofing.Services.Customer;
+using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;
 using Galdelin.NewProofing.Views;
 using Galdelin.NewProofing.Views.PopUps;
@@ -25,13 +23,10 @@ using System.Threading.Tasks;
 using Galdelin.Domain.Requests.Objects;
 using Galdelin.Domain.Responses.Installations;
 using Galdelin.Domain.Responses.Installations.Tests;
-using Galdelin.NewProofing.Helpers.Extensions.Objects;
 using Galdelin.NewProofing.Interface;
-using AndroidAltBeaconLibrary.Segmentation;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using static Galdelin.NewProofing.Extensions.CommandExtension;
 using static Galdelin.NewProofing.Views.PopUps.UninstallPopUp;
 using Colors = Microsoft.Maui.Graphics.Colors;
 using Application = Microsoft.Maui.Controls.Application;
@@ -49,6 +44,13 @@ public class DeviceInformationViewModel : ViewModelBase
     private readonly IApiService _apiService;
     public IPopupService _popupService;
     #region Constructor
+
+    public DeviceInformationViewModel(INavigationService navigationService, IApiService apiService,
+        IPopupService popupService, IDialogService dialogService) : base(navigationService, dialogService)
+    {
+        _apiService = apiService;
+        _popupService = popupService;
+    }
 
     #endregion
     #region Commands
@@ -175,13 +177,13 @@ public class DeviceInformationViewModel : ViewModelBase
                 IsBusy = true;
                 HasShowOptions = false;
 
-                var response = await CreateInstallation(EInstallationType.Uninstall, null,
+                var response = await CreateInstallation(EInstallationType.UNINSTALL, null,
                     StateHelper.InstallationId);
                 if (response != null)
                 {
                     StateHelper.InstallationId = response.UniqueId;
                     StateHelper.SaveInstallation.UniqueId = response.UniqueId;
-                    StateHelper.SaveInstallation.InstallationType = EInstallationType.Uninstall;
+                    StateHelper.SaveInstallation.InstallationType = EInstallationType.UNINSTALL;
                     StateHelper.InstallationType = InstallationType.Uninstall;
 
                     // popUp is set only by ShowUninstallPopUp, so this path assumes the popup was
@@ -220,13 +222,13 @@ public class DeviceInformationViewModel : ViewModelBase
             IsReplaceEnabled = false;
             try
             {
-                var reponse = await CreateInstallation(EInstallationType.Replacement,
+                var reponse = await CreateInstallation(EInstallationType.REPLACEMENT,
                     StateHelper.SaveInstallation.DeviceId, StateHelper.InstallationId);
                 if (reponse != null)
                 {
                     StateHelper.InstallationId = reponse.UniqueId;
                     StateHelper.SaveInstallation.UniqueId = reponse.UniqueId;
-                    StateHelper.SaveInstallation.InstallationType = EInstallationType.Replacement;
+                    StateHelper.SaveInstallation.InstallationType = EInstallationType.REPLACEMENT;
                     StateHelper.InstallationType = InstallationType.Replace;
 
 
@@ -283,13 +285,13 @@ public class DeviceInformationViewModel : ViewModelBase
                 IsBusy = true;
                 HasShowOptions = false;
             
-                var response = await CreateInstallation(EInstallationType.Move,
+                var response = await CreateInstallation(EInstallationType.MOVE,
                     null, StateHelper.InstallationId);
                 if (response != null)
                 {
                     StateHelper.InstallationId = response.UniqueId;
                     StateHelper.SaveInstallation.UniqueId = response.UniqueId;
-                    StateHelper.SaveInstallation.InstallationType = EInstallationType.Move;
+                    StateHelper.SaveInstallation.InstallationType = EInstallationType.MOVE;
                     StateHelper.InstallationType = InstallationType.Move;
                     
                     if (StateHelper.SaveInstallation.DeviceId.HasValue)
@@ -312,7 +314,7 @@ public class DeviceInformationViewModel : ViewModelBase
                     IsBusy = false;
                     // This tells listening pages to drop lists cached from an earlier pass, before
                     // the object types are reloaded.
-                    MessagingCenter.Send(this, "ClearTheLists");
+                    WeakReferenceMessenger.Default.Send(this, "ClearTheLists");
 
                     StateHelper.ObjectTypeList = await _apiService.GetObjects(StateHelper.IdToken);
                     
@@ -350,7 +352,7 @@ public class DeviceInformationViewModel : ViewModelBase
             {
                 // A null result means there is no previous module test or the job could not be
                 // created. In that case navigation is skipped and the button re-enables.
-                var response = await CreateInstallationForModulesPage(EInstallationType.BugFix, null );
+                var response = await CreateInstallationForModulesPage(EInstallationType.MALFUNCTION_CHECK, null );
                 if (response != null)
                 {
                     var navigateTask = NavigationService.NavigateToAsync("ModulesPage");
@@ -401,9 +403,9 @@ public class DeviceInformationViewModel : ViewModelBase
             StateHelper.SaveInstallation.UniqueId = response.UniqueId;
             StateHelper.SaveInstallation.InstallationType = installationType;
             StateHelper.InstallationType =
-                installationType == EInstallationType.BugFix
+                installationType == EInstallationType.MALFUNCTION_CHECK
                     ? InstallationType.Malfunction
-                    : InstallationType.SCM;
+                    : InstallationType.ReExamination;
 
             // The new installation inherits the modules of the last test. That lets the module
             // screen start from what is already fitted.
@@ -463,9 +465,9 @@ public class DeviceInformationViewModel : ViewModelBase
                         StateHelper.SelectedObject.UniqueId.ToString());
                 if (objectInfo != null)
                 {
-                    if (objectInfo.Metadata.Any(x => x.Field.FieldType == EFieldType.Radio && !string.IsNullOrEmpty(x.Value)))
+                    if (objectInfo.Metadata.Any(x => x.Field.FieldType == Domain.Enums.EFieldType.RADIO && !string.IsNullOrEmpty(x.Value)))
                     {
-                        var response = await CreateInstallationForModulesPage(EInstallationType.Connection);
+                        var response = await CreateInstallationForModulesPage(EInstallationType.RECERTIFICATION);
                         if (response != null)
                         {
                             var navigateTask = NavigationService.NavigateToAsync(nameof(ModulesPage));
@@ -476,7 +478,7 @@ public class DeviceInformationViewModel : ViewModelBase
                     }
                     else
                     {
-                        var response = await CreateInstallationForModulesPage(EInstallationType.Connection, objectInfo);
+                        var response = await CreateInstallationForModulesPage(EInstallationType.RECERTIFICATION, objectInfo);
                         if (response != null)
                         {
                             var navigateTask = NavigationService.NavigateToAsync("SelectObjectTypePage");
@@ -515,7 +517,7 @@ public class DeviceInformationViewModel : ViewModelBase
                 Name = $"{StateHelper.UserData.FirstName} {StateHelper.UserData.LastName}",
                 UserId = StateHelper.UserData.UniqueId,
                 InstallationType = enums,
-                DeviceId = enums == EInstallationType.Move || enums == EInstallationType.Replacement
+                DeviceId = enums == EInstallationType.MOVE || enums == EInstallationType.REPLACEMENT
                     ? null
                     : previousDeviceID ?? StateHelper.SaveInstallation.DeviceId,
                 PreviousDeviceId = previousDeviceID,

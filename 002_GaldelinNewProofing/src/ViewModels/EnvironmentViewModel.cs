@@ -1,14 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using Galdelin.Domain.Responses.WhiteLabelling;
 using Galdelin.NewProofing;
 using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.Extensions;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Models;
-using Galdelin.NewProofing.Models.Base;
 using Galdelin.NewProofing.MSALClient;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
@@ -18,7 +16,6 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Storage;
-using Attribute = Galdelin.NewProofing.Models.Attribute;
 
 namespace Galdelin.NewProofing.ViewModels
 {

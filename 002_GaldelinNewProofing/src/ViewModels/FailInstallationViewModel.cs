@@ -1,6 +1,4 @@
 using System.Threading.Tasks;
-using Galdelin.Domain.Responses.Organizations;
-using Galdelin.Domain.Responses.QRCodes;
 using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Models;

@@ -1,5 +1,4 @@
 using Galdelin.Domain.Requests.Installations;
-using Galdelin.Domain.Responses.QRCodes;
 using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.Extensions;
 using Galdelin.NewProofing.Helpers;

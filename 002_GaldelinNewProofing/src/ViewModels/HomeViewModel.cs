@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Galdelin.Domain.Responses.QRCodes;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;

@@ -1,4 +1,3 @@
-using Galdelin.Domain.Responses.Enums;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Services.Navigation;

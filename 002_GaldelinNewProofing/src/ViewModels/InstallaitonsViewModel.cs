@@ -1,9 +1,9 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Galdelin.Domain.Responses.Installations;
 using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.Extensions;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Interface;
-using Galdelin.NewProofing.Interfaces;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;
@@ -46,12 +46,12 @@ namespace Galdelin.NewProofing.ViewModels
             {
                 await HandleAction(async () =>
                 {
-                    MessagingCenter.Send(this, "AddLottie");
+                    WeakReferenceMessenger.Default.Send(this, "AddLottie");
                     // Each appearance starts with an empty result list rather than the previous
                     // one.
                     SearchResults = new ObservableCollection<SimplifiedInstallationResponse>();
 
-                    MessagingCenter.Send(this, "RemoveLottie");
+                    WeakReferenceMessenger.Default.Send(this, "RemoveLottie");
                 });
             }
             catch (Exception ex)
@@ -89,7 +89,7 @@ namespace Galdelin.NewProofing.ViewModels
             {
                 await HandleAction(async () =>
                 {
-                    MessagingCenter.Send(this, "AddLottie");
+                    WeakReferenceMessenger.Default.Send(this, "AddLottie");
                     
                     if (SelectedInstallation != null)
                     {
@@ -140,10 +140,10 @@ namespace Galdelin.NewProofing.ViewModels
                             // resumed.
                             StateHelper.InstallationType = result.InstallationType switch
                             {
-                                Domain.Enums.EInstallationType.DirectInstallation => InstallationType.Installation,
-                                Domain.Enums.EInstallationType.Replace => InstallationType.Replace,
-                                Domain.Enums.EInstallationType.Move => InstallationType.Move,
-                                Domain.Enums.EInstallationType.Uninstall => InstallationType.Uninstall,
+                                Domain.Enums.EInstallationType.NEW => InstallationType.Installation,
+                                Domain.Enums.EInstallationType.REPLACEMENT => InstallationType.Replace,
+                                Domain.Enums.EInstallationType.MOVE => InstallationType.Move,
+                                Domain.Enums.EInstallationType.UNINSTALL => InstallationType.Uninstall,
                             };
                                 
                             // Set Names user, worker
@@ -163,7 +163,7 @@ namespace Galdelin.NewProofing.ViewModels
                                 var deviceblockTypeFields = new List<Domain.Responses.Fields.FieldResponse>();
                                 foreach (var info in result.InstallationInformation)
                                 {
-                                    if (info.InformationType == Domain.Enums.EInstallationInfoType.ObjectType)
+                                    if (info.InformationType == Domain.Enums.EInstallationInfoType.OBJECT)
                                     {
                                         //ObjectType
                                         var objectTypeField = new Domain.Responses.Fields.FieldResponse();
@@ -175,7 +175,7 @@ namespace Galdelin.NewProofing.ViewModels
                                         objectTypeFields.Add(objectTypeField);
 
                                     }
-                                    else if (info.InformationType == Domain.Enums.EInstallationInfoType.Service)
+                                    else if (info.InformationType == Domain.Enums.EInstallationInfoType.SERVICE)
                                     {
                                         //Service
                                         var serviceTypeField = new Domain.Responses.Fields.FieldResponse();
@@ -184,7 +184,7 @@ namespace Galdelin.NewProofing.ViewModels
                                         serviceInfo.Add(info.FieldUniqueId.ToString(), info.Value);
                                         serviceTypeFields.Add(serviceTypeField);
                                     }
-                                    else if (info.InformationType == Domain.Enums.EInstallationInfoType.DeviceType)
+                                    else if (info.InformationType == Domain.Enums.EInstallationInfoType.INSTALLATION)
                                     {
                                         //DeviceType                                        
                                         var deviceTypeField = new Domain.Responses.Fields.FieldResponse();
@@ -263,13 +263,13 @@ namespace Galdelin.NewProofing.ViewModels
                     
                     // Skipped when an exception is thrown; the catch hides the animation in that
                     // case.
-                    MessagingCenter.Send(this, "RemoveLottie");
+                    WeakReferenceMessenger.Default.Send(this, "RemoveLottie");
                 });
             }
             catch (Exception ex)
             {
                 this.IsBusy = false;
-                MessagingCenter.Send(this, "RemoveLottie");
+                WeakReferenceMessenger.Default.Send(this, "RemoveLottie");
             }
         }
         public SimplifiedInstallationResponse SelectedInstallation

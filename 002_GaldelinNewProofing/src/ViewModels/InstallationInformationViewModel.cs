@@ -2,7 +2,6 @@ using Galdelin.Domain.Data.Filter;
 using Galdelin.Domain.Responses;
 using Galdelin.Domain.Responses.Devices;
 using Galdelin.Domain.Responses.Fields;
-using Galdelin.Domain.Responses.Response;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Services.Customer;
@@ -63,7 +62,7 @@ public class InstallationInformationViewModel : ViewModelBase
                     await _apiService.SaveInstallation(Helpers.StateHelper.IdToken, StateHelper.SaveInstallation);
                     // SylevexTag devices need activation before modules; every other type goes
                     // straight to modules.
-                    if (StateHelper.SelectedDeviceType.Type == Domain.Enums.EDeviceType.SylevexTag)
+                    if (StateHelper.SelectedDeviceType.Type == Domain.Enums.EDeviceType.SYLEVEX_ST2)
                     {
                         await HandleAction(async () =>
                         {

@@ -1,4 +1,4 @@
-using Galdelin.Domain.Constants.Objects;
+using static Galdelin.Domain.Constants.Objects;
 using Galdelin.Domain.Responses.Devices;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Interface;

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Windows.Input;
 using Galdelin.Domain.Enums;
 using Galdelin.Domain.Enums.Modules.Steps;
+using EInputType = Galdelin.Domain.Enums.Modules.Steps.EInputType;
 using Galdelin.Domain.Requests.Installations.Tests;
 using Galdelin.Domain.Responses.Installations;
 using Galdelin.Domain.Responses.Installations.Tests;
@@ -300,8 +301,8 @@ public class ModuleTestViewModel : ViewModelBase
                 SentrySdk.CaptureMessage("Current Module: " + DisplayText);
             }
 
-            HasInputNumeric = (CurrentStep.ModuleStep.InputType == EInputType.IntegerNumber);
-            HasInputText = (CurrentStep.ModuleStep.InputType == EInputType.Text);
+            HasInputNumeric = (CurrentStep.ModuleStep.InputType == EInputType.InputFloat);
+            HasInputText = (CurrentStep.ModuleStep.InputType == EInputType.InputString);
             HasButton = (CurrentStep.ModuleStep.InputType == EInputType.Button);
 
             // Input steps do not poll until the user submits. The submit handlers restart the
@@ -511,8 +512,8 @@ public class ModuleTestViewModel : ViewModelBase
             }
 
             // The value sent depends on the input type. Steps without input send an empty string.
-            string value = CurrentStep.ModuleStep.InputType == EInputType.IntegerNumber ? NumericText :
-                CurrentStep.ModuleStep.InputType == EInputType.Text ? StringText : string.Empty;
+            string value = CurrentStep.ModuleStep.InputType == EInputType.InputFloat ? NumericText :
+                CurrentStep.ModuleStep.InputType == EInputType.InputString ? StringText : string.Empty;
 
             ExecuteStepRequest executeStepRequest = new ExecuteStepRequest() { Value = value };
 
@@ -523,7 +524,7 @@ public class ModuleTestViewModel : ViewModelBase
 
             if (debugData != null)
             {
-                if (debugData.TestStatus == ETestStatus.Success)
+                if (debugData.TestStatus == ETestStatus.SUCCEEDED)
                 {
                     NumericText = "";
                     StringText = "";
@@ -532,13 +533,13 @@ public class ModuleTestViewModel : ViewModelBase
                     TestCompleted();
                     SentrySdk.CaptureMessage($"Current Step({DisplayText}), Succeeded.");
                 }
-                else if (debugData.TestStatus == ETestStatus.Failed)
+                else if (debugData.TestStatus == ETestStatus.FAILED)
                 {
                     SentrySdk.CaptureMessage($"Current Step({DisplayText}), Failed.");
                     StopTimer();
                     return;
                 }
-                else if (debugData.TestStatus == ETestStatus.Waiting)
+                else if (debugData.TestStatus == ETestStatus.RUNNING)
                 {
                     RunTimerIfStopped();
                 }
@@ -681,7 +682,7 @@ public class ModuleTestViewModel : ViewModelBase
         }
         else
         {
-            if (debugData != null && debugData.TestStatus == ETestStatus.Failed)
+            if (debugData != null && debugData.TestStatus == ETestStatus.FAILED)
             {
                 RunTimerIfStopped();
             }

@@ -2,6 +2,7 @@ using System.Text.Json;
 using Galdelin.Domain.Responses.Accounts.Services;
 using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.Helpers;
+using Galdelin.NewProofing.Views;
 using Galdelin.NewProofing.Helpers.Validators;
 using Galdelin.NewProofing.Helpers.Validators.Rules;
 using Galdelin.NewProofing.Interface;

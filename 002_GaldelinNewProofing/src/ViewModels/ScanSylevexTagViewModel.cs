@@ -213,7 +213,7 @@ public class ScanSylevexTagViewModel : ViewModelBase
                             {
                                 Field = "SerialNumber",
                                 Value = BeaconInformation.Beacon?.id,
-                                Type = EFilterType.Eq
+                                Type = EFilterType.ExactValue
                             }
                         },
                         Page = 1,

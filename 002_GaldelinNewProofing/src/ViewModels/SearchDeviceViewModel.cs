@@ -8,6 +8,7 @@ using Galdelin.NewProofing.Enums;
 using Galdelin.NewProofing.ViewModels;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Models;
+using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Services;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
@@ -106,7 +107,7 @@ public class SearchDeviceViewModel : BaseSearchDeviceViewModel
                             // found.
                             Field = "SerialNumber",
                             Value = SearchText,
-                            Type = EFilterType.Eq
+                            Type = EFilterType.ExactValue
                         },
                                               new WhereClause
                         {

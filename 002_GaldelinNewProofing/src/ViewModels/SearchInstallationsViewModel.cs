@@ -2,10 +2,10 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Galdelin.Domain.Data.Filter;
 using Galdelin.Domain.Enums;
-using Galdelin.Domain.Extensions;
 using Galdelin.Domain.Requests.Installations;
 using Galdelin.Domain.Requests.Objects;
 using Galdelin.NewProofing.Helpers;
+using Galdelin.NewProofing.Views;
 using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Models;
 using Galdelin.NewProofing.Services.Customer;
@@ -119,12 +119,12 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
                         {
                             Field = "Device.SerialNumber",
                             Value = SearchText,
-                            Type = EFilterType.EqualsTo
+                            Type = EFilterType.ExactValue
                         },
                         new WhereClause()
                         {
                             Field = "Status",
-                            Value = EInstallationStatus.Started
+                            Value = EInstallationStatus.IN_PROGRESS
                         }
                     },
                     Page = 1,
@@ -208,7 +208,7 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
                     }
 
                     // The type is always set to New, even when the installation is resumed.
-                    StateHelper.SaveInstallation.InstallationType = EInstallationType.New;
+                    StateHelper.SaveInstallation.InstallationType = EInstallationType.NEW;
                     StateHelper.SaveInstallation.PreviousDeviceId = latestInstallation.PreviousDeviceId;
 
                     // Clears any pending account creation, because the account now comes from the
@@ -240,7 +240,7 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
 
                         foreach (var item in latestInstallation.InstallationInformation)
                         {
-                            if (item.InformationType == EInstallationInfoType.ObjectInvoice)
+                            if (item.InformationType == EInstallationInfoType.OBJECT)
                             {
                                 var field = new FieldResponse
                                 {
@@ -253,7 +253,7 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
 
                                 objFields.Add(field);
                             }
-                            else if (item.InformationType == EInstallationInfoType.ServiceInformation)
+                            else if (item.InformationType == EInstallationInfoType.SERVICE)
                             {
                                 var field = new FieldResponse
                                 {
@@ -264,7 +264,7 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
 
                                 serviceFields.Add(field);
                             }
-                            else if (item.InformationType == EInstallationInfoType.Installation)
+                            else if (item.InformationType == EInstallationInfoType.INSTALLATION)
                             {
                                 var field = new FieldResponse
                                 {

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using Galdelin.Domain.Data.Filter;
 using Galdelin.Domain.Responses.ObjectTypes;
 using Galdelin.NewProofing.Helpers;
+using Galdelin.NewProofing.Views;
 using Galdelin.NewProofing.Interface;
 using Galdelin.NewProofing.Models;
 using Galdelin.NewProofing.Services.Customer;

@@ -6,8 +6,6 @@ using Galdelin.Domain.Responses.DeviceTypes;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Helpers.Validators.Rules;
 using Galdelin.NewProofing.Models;
-using Galdelin.NewProofing.Models.LicensePlate;
-using Galdelin.NewProofing.Resources.Langs;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;
@@ -100,7 +98,7 @@ public class SelectDeviceTypeViewModel : ViewModelBase
                 var saveTask = _apiService.SaveInstallation(StateHelper.IdToken, StateHelper.SaveInstallation);
 
                 // A SylevexTag device is scanned; every other type goes to the device search.
-                if (media.Type == EDeviceType.SylevexTag)
+                if (media.Type == EDeviceType.SYLEVEX_ST2)
                 {
                     await NavigationService.NavigateToAsync("ScanSylevexTagPage");
                 }

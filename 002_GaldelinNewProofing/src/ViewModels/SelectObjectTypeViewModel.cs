@@ -4,7 +4,6 @@ using Galdelin.Domain.Requests;
 using Galdelin.Domain.Responses;
 using Galdelin.Domain.Responses.ObjectTypes;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.NewProofing.Resources.Langs;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;
@@ -112,7 +111,7 @@ public partial class SelectObjectTypeViewModel : ViewModelBase
                 _selectedObjectType = value;
                 StateHelper.SelectObjectTypesModel = value;
                 IsNextEnabled = true;
-                hasLicensePlate = value.Fields.Any(x => x.FieldType == EFieldType.LicensePlate);
+                hasLicensePlate = value.Fields.Any(x => x.FieldType == EFieldType.NL_LICENSE_PLATE);
                 // The plate search model is reset on every selection, so plate data from another
                 // object type is not carried over.
                 StateHelper.SearchLicensePlateModel = new();

@@ -6,7 +6,6 @@ using Galdelin.Domain.Responses.Services;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Helpers.Validators;
 using Galdelin.NewProofing.Helpers.Validators.Rules;
-using Galdelin.NewProofing.Resources.Langs;
 using Galdelin.NewProofing.Services.Customer;
 using Galdelin.NewProofing.Services.Navigation;
 using Galdelin.NewProofing.ViewModels.Base;

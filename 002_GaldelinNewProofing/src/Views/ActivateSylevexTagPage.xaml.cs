@@ -1,12 +1,10 @@
 using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Behaviors;
 using CommunityToolkit.Maui.Core.Extensions;
-using Microsoft.Datasync.Client;
 using Microsoft.Identity.Client;
 using Sentry;
 using Galdelin.NewProofing.Converters;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.Domain.DAL;
 
 namespace Galdelin.NewProofing.Views;
 

@@ -7,6 +7,7 @@ using Galdelin.NewProofing.Helpers.Behaviours;
 using Galdelin.NewProofing.Helpers.Localization;
 using Galdelin.NewProofing.Services;
 using Galdelin.NewProofing.ViewModels;
+using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui;
 using Microsoft.Maui.Controls;
@@ -408,17 +409,17 @@ public partial class AddAccountPage : ContentPage
         var isValid = await phoneNumberIsValid();
         if (!isValid)
         {
-            DisplayMessage.Instance.ToastMessage("PhonenumberNotCorrect");
+            await Toast.Make("PhonenumberNotCorrect".Translate()).Show();
             return;
         }
 
-        if (!pickerWhiteLabels.IsVisible) ShowWhiteLabels();
+        if (!pickerWhiteLabels.IsVisible) wd(false);
         else
         {
-            ((AddAccountViewModel)BindingContext).DoContinue();
+            await ((AddAccountViewModel)BindingContext).Continue();
         }
     }
 
    
-    public LoginPage LoginPage { get; set; }
+    public LoginRequiredPage LoginPage { get; set; }
 }

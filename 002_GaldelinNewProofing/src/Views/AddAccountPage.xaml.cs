@@ -1,6 +1,4 @@
-using Galdelin.NewProofing.Constants;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.NewProofing.Managers;
 using Galdelin.NewProofing.Models;
 using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Behaviors;
@@ -45,8 +43,12 @@ namespace Galdelin.NewProofing.Views
             };
             ModifyPickerControl();
         }
+        /// <summary>
+        /// Android only: on other platforms the editors and pickers keep their native look.
+        /// </summary>
         private void ModifyPickerControl()
         {
+#if ANDROID
             // Mapper changes are static, so they reach every editor and picker created afterwards,
             // not just this page's, and each construction appends them again.
             EditorHandler.Mapper.AppendToMapping("EditorCustomization", (handler, View) =>
@@ -61,10 +63,7 @@ namespace Galdelin.NewProofing.Views
                 handler.PlatformView.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Microsoft.Maui.Controls.Compatibility.Platform.Android.ColorExtensions.ToAndroid(Colors.Transparent));
 
             });
-
-
-
-
+#endif
         }
 
         private void ComboboxCountryCode_SelectedItemChanged(object sender, SelectedItemChangedEventArgs e)
@@ -77,10 +76,6 @@ namespace Galdelin.NewProofing.Views
             {
                 selectedItem.isSelected = true;
             }
-        }
-
-        private void PhoneNumberEntryControl_Completed(object sender, EventArgs e)
-        {
         }
 
         private void Combobox_SelectedItemChanged(object sender, SelectedItemChangedEventArgs e)

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Converters;
 using Galdelin.NewProofing.Helpers.Localization;
+using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Animations;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui;
@@ -14,6 +15,27 @@ using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Layouts;
 
 public partial class DeviceInformationPage : ContentPage {
+	NavigationHeader NavigationHeader;
+	Grid HistoryLabel;
+	Label LabelOrderNumber;
+	StackLayout PopUpLayOut;
+	BoxView SCMLine;
+	Grid SCMGrid;
+	ButtonControl BtnContinue;
+	StackLayout LightBackgroundBox;
+
+	readonly DeviceInformationViewModel _viewModel;
+
+	/// <summary>
+	/// The page is built in code (there is no XAML), then bound to the injected view model, whose
+	/// commands drive the actions menu and the continue button.
+	/// </summary>
+	public DeviceInformationPage (DeviceInformationViewModel viewModel)
+	{
+		InitializeComponent ();
+		BindingContext = _viewModel = viewModel;
+	}
+
 	/// <summary>
 	/// Each named field is assigned at the top of InitializeComponent, before any binding refers to
 	/// it; optionsBorder binds its width to BtnContinue, so BtnContinue must already exist when
@@ -154,7 +176,7 @@ public partial class DeviceInformationPage : ContentPage {
 		metadataGrid.Children.Add (metadataHeader);
 		var metadataList = new CollectionView {
 			Margin = new Thickness (0),
-			ItemTemplate = new DataTemplate (LoadDataTemplate),
+			ItemTemplate = new DataTemplate (new FieldRowTemplate ().LoadDataTemplate),
 		};
 		Grid.SetRow (metadataList, 1);
 		metadataList.SetBinding (ItemsView.ItemsSourceProperty, new Binding ("DeviceMetadata"));

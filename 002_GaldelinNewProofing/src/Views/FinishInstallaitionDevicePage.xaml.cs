@@ -1,6 +1,5 @@
 using System;
 using Galdelin.NewProofing.Helpers.Localization;
-using Galdelin.NewProofing.Resources.Localization;
 using Galdelin.NewProofing.ViewModels;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;

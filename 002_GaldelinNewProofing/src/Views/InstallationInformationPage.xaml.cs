@@ -1,4 +1,5 @@
-using Galdelin.Domain.Constants.Objects;
+using CommunityToolkit.Mvvm.Messaging;
+using static Galdelin.Domain.Constants.Objects;
 using Galdelin.Domain.Enums;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Helpers;
@@ -23,12 +24,12 @@ public partial class InstallationInformationPage : ContentPage
 
         // Both the device-type and device-information steps can broadcast "ClearTheLists"; either
         // one drops the kept entries and error labels so the next build starts empty.
-        MessagingCenter.Subscribe<SelectDeviceTypeViewModel>(this, "ClearTheLists", (sender) =>
+        WeakReferenceMessenger.Default.Register<SelectDeviceTypeViewModel, string>(this, "ClearTheLists", (recipient, sender) =>
         {
             ClearLists();
         });
 
-        MessagingCenter.Subscribe<DeviceInformationViewModel>(this, "ClearTheLists", (sender) =>
+        WeakReferenceMessenger.Default.Register<DeviceInformationViewModel, string>(this, "ClearTheLists", (recipient, sender) =>
         {
             ClearLists();
         });
@@ -51,7 +52,7 @@ public partial class InstallationInformationPage : ContentPage
             var count = 0;
             // Only non-deleted fields that are not data points and not marked InstallationOnly get
             // an input; the order of this list fixes the Entry/Error numbering.
-            var List = StateHelper.SelectedDeviceType!.Fields.Where(f => !f.IsDeleted && f.IsDataPoint != true && f.InstallationApp != EFieldVisibilityType.InstallationOnly).ToList();
+            var List = StateHelper.SelectedDeviceType!.Fields.Where(f => !f.IsDeleted && f.IsDataPoint != true && f.InstallationApp != EFieldVisibilityType.INSTALLATION_ONLY).ToList();
             foreach (var field in List)
             {
                 var label = new Label

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Galdelin.NewProofing.ViewModels;
 
 namespace Galdelin.NewProofing.Views;
@@ -15,7 +16,7 @@ public partial class InstallationPage : ContentPage
         // LottieStack.
         InitializeComponent();
 
-        MessagingCenter.Subscribe<InstallaitonsViewModel>(this, "AddLottie", (sender) =>
+        WeakReferenceMessenger.Default.Register<InstallaitonsViewModel, string>(this, "AddLottie", (recipient, sender) =>
         {
             // Clearing first keeps repeated AddLottie messages from stacking animations, and drops
             // the empty placeholder view declared in XAML.
@@ -38,11 +39,11 @@ public partial class InstallationPage : ContentPage
 
             };
             LottieStack.Add(lottieview);
-        }, null);
-        MessagingCenter.Subscribe<InstallaitonsViewModel>(this, "RemoveLottie", (sender) =>
+        });
+        WeakReferenceMessenger.Default.Register<InstallaitonsViewModel, string>(this, "RemoveLottie", (recipient, sender) =>
         {
             // The view is removed, not hidden, so the next AddLottie builds a new one.
             LottieStack.Clear();
-        }, null);
+        });
     }
 }

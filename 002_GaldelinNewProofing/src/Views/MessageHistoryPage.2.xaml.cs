@@ -4,9 +4,7 @@ using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Graphics;
 using System.Net.Http;
 using System.Text.Json;
-using Microsoft.Datasync.Client;
 using Galdelin.NewProofing.Helpers.Localization;
-using Galdelin.Domain.Entities;
 
 namespace Galdelin.NewProofing.Views
 {

@@ -1,14 +1,9 @@
 using System.Collections.Generic;
-using Galdelin.Domain.Service.DomainService;
-using Galdelin.NewProofing.Adapters;
-using Galdelin.NewProofing.Adapters.Extentions;
-using Galdelin.NewProofing.Adapters.TableHealthAdapters;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Converters;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Helpers.Localization;
 using Galdelin.NewProofing.Models;
-using Galdelin.NewProofing.Services.Setting;
 using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Behaviors;
 using Microsoft.Maui;
@@ -19,12 +14,30 @@ using Button = Microsoft.Maui.Controls.Button;
 using Grid = Microsoft.Maui.Controls.Grid;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Storage;
-using static Galdelin.NewProofing.Views.MenuPage;
 
 namespace Galdelin.NewProofing.Views;
 
 public partial class MessageHistoryPage : ContentPage
 {
+    private Grid ParentGrid;
+    private NavigationHeader NavigationHeader;
+    private Border MainBorder;
+    private ScrollView ParentScrollView;
+    private CollectionView CollectionViewHistory;
+    private StackLayout PopUpLayOut;
+
+    private readonly MessageHistoryViewModel _viewModel;
+
+    /// <summary>
+    /// The page is built in code (there is no XAML), then bound to the injected view model; its
+    /// Appearing and Disappearing commands start and stop the history refresh.
+    /// </summary>
+    public MessageHistoryPage(MessageHistoryViewModel viewModel)
+    {
+        InitializeComponent();
+        BindingContext = _viewModel = viewModel;
+    }
+
     /// <summary>
     /// Builds the page in code: converters go into page resources first so LookUpResource finds
     /// them when the countdown binding asks for InverseBoolConverter. Appearing and Disappearing
@@ -194,7 +207,7 @@ public partial class MessageHistoryPage : ContentPage
         CollectionViewHistory.VerticalOptions = LayoutOptions.FillAndExpand;
         CollectionViewHistory.VerticalScrollBarVisibility = ScrollBarVisibility.Always;
         CollectionViewHistory.WidthRequest = 850;
-        CollectionViewHistory.ItemTemplate = new DataTemplate(LoadDataTemplate);
+        CollectionViewHistory.ItemTemplate = new DataTemplate(CreateMessageRow);
         scrollContent.Children.Add(CollectionViewHistory);
 
         ParentScrollView.Content = scrollContent;

@@ -1,5 +1,5 @@
-using Galdelin.Presentation.ViewModel;
-using Galdelin.Shared.Helpers.Localization;
+using Galdelin.NewProofing.Helpers.Localization;
+using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Animations;
 using CommunityToolkit.Maui.Behaviors;
 using System.Diagnostics;
@@ -12,7 +12,7 @@ namespace Galdelin.NewProofing.Views
         /// The view model is injected rather than created here, so its lifetime and sharing are
         /// decided by whoever constructs the page.
         /// </summary>
-        public ModuleTestPage(ModuleTestVM viewmodel)
+        public ModuleTestPage(ModuleTestViewModel viewmodel)
         {
             try
             {

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Messaging;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.ViewModels;
@@ -26,7 +27,7 @@ public partial class ObjectInformationPage : ContentPage
 
         // Sent from SelectObjectTypePage; clearing here stops values keyed by position ("Entry1",
         // "Entry2"...) from one object type leaking into the fields of another.
-        MessagingCenter.Subscribe<SelectObjectTypePage>(this, "ClearTheLists", sender => {
+        WeakReferenceMessenger.Default.Register<SelectObjectTypePage, string>(this, "ClearTheLists", (recipient, sender) => {
             _viewModel.DynamicEntryList.Clear();
             _viewModel.DynamicErrorLabelList.Clear();
         });

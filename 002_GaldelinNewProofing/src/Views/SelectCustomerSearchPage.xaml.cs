@@ -41,7 +41,7 @@ public partial class SelectCustomerSearchPage : ContentPage
         {
             Where = new List<WhereClause>
             {
-                new WhereClause { Field = "Name", Value = e.NewTextValue, Type = Domain.Data.Filter.EFilterType.StartsWith }
+                new WhereClause { Field = "Name", Value = e.NewTextValue, Type = Domain.Data.Filter.EFilterType.PartialMatch }
             },
             Page = 1,
             ItemsPerPage = 20

@@ -1,16 +1,12 @@
 using Galdelin.Domain.Enums;
-using Galdelin.Domain.Requests.Installation;
+using Galdelin.Domain.Requests.Installations;
 using Galdelin.Domain.Responses.Fields;
 using Galdelin.Domain.Responses.Installations;
 using Galdelin.Domain.Responses.Services;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.NewProofing.Helpers.Generators;
 using Galdelin.NewProofing.Helpers.Localization;
-using Galdelin.NewProofing.Helpers.UIExtensions;
-using Galdelin.NewProofing.Helpers.Validation;
 using Galdelin.NewProofing.Models;
-using Galdelin.NewProofing.Validation;
 using Galdelin.NewProofing.ViewModels;
 using System.Linq;
 using ViewModel = Galdelin.NewProofing.ViewModels.SelectServiceViewModel;
@@ -73,7 +69,7 @@ public partial class SelectServicePage : ContentPage
 
                 View? view = null;
 
-                if (item.FieldType == EFieldType.Options)
+                if (item.FieldType == EFieldType.DROPDOWN)
                 {
                     view = new Border();
                     var ddlValues = new Picker
@@ -149,7 +145,7 @@ public partial class SelectServicePage : ContentPage
                 this.EntriesStackLayout.Children.Add(lblError);
                 this.EntriesStackLayout.Children.Add(lblSpace);
 
-                if (item.FieldType == EFieldType.Options)
+                if (item.FieldType == EFieldType.DROPDOWN)
                 {
                     // A view is added only when its id is absent. The view first stored for a
                     // position stays in the list across rebuilds, and only the newly built entry

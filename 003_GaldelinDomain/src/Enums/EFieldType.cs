@@ -9,5 +9,6 @@ public enum EFieldType
 	NUMBER,
 	DATE,
 	NL_LICENSE_PLATE,
-	DROPDOWN
+	DROPDOWN,
+	RADIO
 }

@@ -9,5 +9,6 @@ public enum EFieldVisibilityType
     NONE = 0,
     HIDE = 1 << 0,
     DYNAMIC_FIELD = 1 << 1,
-    TAG = 1 << 2
+    TAG = 1 << 2,
+    INSTALLATION_ONLY = 1 << 3
 }

@@ -13,7 +13,6 @@ using Galdelin.Domain.Responses.ObjectTypes;
 using Galdelin.Domain.Responses.Objects;
 using Galdelin.NewProofing.Models;
 using Galdelin.NewProofing.Sylevex.Model;
-using static Galdelin.Domain.Enums.Common;
 using static Microsoft.Maui.ApplicationModel.Permissions;
 using static System.Runtime.InteropServices.JavaScript.JSType;
 

@@ -13,7 +13,6 @@ using Microsoft.Identity.Client;
 using static Microsoft.ApplicationInsights.MetricDimensionNames.TelemetryContext;
 using Microsoft.Extensions.Logging;
 using Microsoft.Maui.Controls;
-using SentryHelpers;
 using Sentry;
 
 namespace Galdelin.NewProofing.Services.RequestProvider

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Galdelin.Domain;
 using Galdelin.NewProofing.Interface;
@@ -62,7 +63,7 @@ public abstract class ViewModelBase : ObservableObject
 
     public event EventHandler<BeaconData> OnTagUpdated;
 
-    protected void RaisePropertyChangedEvent(string propertyName)
+    protected void RaisePropertyChangedEvent([CallerMemberName] string propertyName = null)
     {
         OnPropertyChanged(propertyName);
     }

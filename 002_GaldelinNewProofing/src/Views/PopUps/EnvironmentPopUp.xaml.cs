@@ -1,6 +1,5 @@
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Helpers;
-using Galdelin.NewProofing.Services.Logger;
 using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
