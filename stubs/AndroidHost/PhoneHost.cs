@@ -2,6 +2,7 @@
 // layer would, and reports what the user would see. No screen is drawn.
 using System.Reflection;
 using CommunityToolkit.Maui.Alerts;
+using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Views;
 using Galdelin.NewProofing;
 using Galdelin.NewProofing.MSALClient;
@@ -63,8 +64,8 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         B2CConstants.AzureADB2CHostname_Prod = B2CConstants.AzureADB2CHostname_Stag = B2CConstants.AzureADB2CHostname_Dev = "127.0.0.1";
         B2CConstants.ClientID_Prod = B2CConstants.ClientID_Stag = B2CConstants.ClientID_Dev = "00000000-0000-4000-8000-00000000c11d";
         var host = new PhoneHost(dataFolder, show);
-        Toast.Shown += toast => show($"[toast] {toast.Text}");
-        Popup.Opened += popup => show($"[popup] {popup.GetType().Name}");
+        Toast.Shown += host.OnToast;
+        Popup.Opened += host.OnPopup;
         await host.Ui.Invoke(host.Launch);
         return host;
     }
@@ -111,7 +112,16 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         return Task.FromResult(AlertAnswer || alert.Cancel is null);
     }
 
-    public void Dispose() => Ui.Stop();
+    private void OnToast(IToast toast) => Show($"[toast] {toast.Text}");
+
+    private void OnPopup(Popup popup) => Show($"[popup] {popup.GetType().Name}");
+
+    public void Dispose()
+    {
+        Toast.Shown -= OnToast;
+        Popup.Opened -= OnPopup;
+        Ui.Stop();
+    }
 
     /// <summary>The window's platform side: a plain object, so the handler can hold a MauiContext.</summary>
     private sealed class HostWindowHandler : WindowHandler

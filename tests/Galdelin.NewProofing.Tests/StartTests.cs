@@ -1,0 +1,21 @@
+using Galdelin.NewProofing.Helpers;
+using Galdelin.NewProofing.Views;
+using Microsoft.Maui.Controls;
+
+namespace Galdelin.NewProofing.Tests;
+
+public class StartTests
+{
+    [Fact]
+    public async Task The_app_starts_on_Home_with_its_tabs_and_the_hosts_back_end()
+    {
+        await using var phone = await Phone.StartAsync();
+
+        var shell = (Shell)phone.Host.Window.Page!;
+        var tabs = shell.Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title);
+        Assert.Equal(["Home", "Settings"], tabs);
+        Assert.IsType<HomePage>(shell.CurrentPage);
+        Assert.Equal(phone.BackendUrl, StateHelper.BaseUrl);
+        Assert.Contains("[page] HomePage \"Home\"", phone.Screen);
+    }
+}
