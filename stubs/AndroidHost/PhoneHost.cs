@@ -32,6 +32,7 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         SetPlatformDefault(typeof(SecureStorage), new PhoneSecureStorage(new FileStore(Path.Combine(dataFolder, "securestorage.json"))));
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
             .Invoke(null, [() => Ui.IsMainThread, (Action<Action>)(action => Ui.Dispatch(action))]);
+        typeof(AppInfo).GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, [new PhoneAppInfo(show)]);
         DispatcherProvider.SetCurrent(Ui);
     }
 

@@ -377,14 +377,18 @@ public partial class DeviceInformationPage : ContentPage {
 	}
 
 	/// <summary>
-	/// The page's own Resources are checked first, then the application's. A value of the wrong
-	/// type throws InvalidCastException, and a key found in neither place throws
-	/// KeyNotFoundException.
+	/// The page's own Resources are checked first, then the application's. A colour asked for as a
+	/// brush becomes a solid brush, as StaticResource does in XAML (the row template reads the same
+	/// "TableBorderBlue" as a colour). Any other value of the wrong type throws
+	/// InvalidCastException, and a key found in neither place throws KeyNotFoundException.
 	/// </summary>
 	T StaticResource<T> (string key)
 	{
-		if (Resources.TryGetValue (key, out var value) || (Application.Current?.Resources.TryGetValue (key, out value) ?? false))
+		if (Resources.TryGetValue (key, out var value) || (Application.Current?.Resources.TryGetValue (key, out value) ?? false)) {
+			if (value is Color color && typeof (T) == typeof (Brush))
+				return (T)(object)new SolidColorBrush (color);
 			return (T)value;
+		}
 		throw new KeyNotFoundException ($"StaticResource not found for key {key}");
 	}
 }
