@@ -57,9 +57,9 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
     /// Starts the app against the back end at <paramref name="backendUrl"/>, which stands in for
     /// every environment's address. The sign-in service's hosts point at 127.0.0.1, where nothing
     /// answers, and its client ids, placeholders in the app that no URI accepts, get one id of this
-    /// phone's.
+    /// phone's. <paramref name="signedIn"/>: the fitter signed in on this phone before.
     /// </summary>
-    public static async Task<PhoneHost> StartAsync(string backendUrl, string dataFolder, Action<string> show)
+    public static async Task<PhoneHost> StartAsync(string backendUrl, string dataFolder, Action<string> show, bool signedIn = false)
     {
         AppConstants.BaseUrl_Prod = AppConstants.BaseUrl_Stag = AppConstants.BaseUrl_Dev = backendUrl;
         B2CConstants.AzureADB2CHostname_Prod = B2CConstants.AzureADB2CHostname_Stag = B2CConstants.AzureADB2CHostname_Dev = "127.0.0.1";
@@ -67,11 +67,11 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         var host = new PhoneHost(dataFolder, show);
         Toast.Shown += host.OnToast;
         Popup.Opened += host.OnPopup;
-        await host.Ui.Invoke(host.Launch);
+        await host.Ui.Invoke(() => host.Launch(signedIn));
         return host;
     }
 
-    private void Launch()
+    private void Launch(bool signedIn)
     {
         IPlatformApplication.Current = this;
         var mauiApp = MauiProgram.CreateMauiApp();
@@ -79,10 +79,21 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         // The phone sends no telemetry from here: the ingestion host named in the app is not reached.
         Services.GetRequiredService<IOptions<TelemetryConfiguration>>().Value.DisableTelemetry = true;
         Application = Services.GetRequiredService<IApplication>();
+        // A new process on the phone: the sign-in client starts from the environment just applied.
+        PCAWrapperB2C.Instance = new PCAWrapperB2C();
+        if (signedIn)
+        {
+            // The fitter of the back end stand-in's seed signed in on this phone before.
+            SignedInPhone.Seed(Guid.Parse("dc431085-9380-4b31-9537-910235b4bf69"), "installer@example.com", "Test", "Installer");
+        }
         Window = (Window)Application.CreateWindow(null);
         var handler = new HostWindowHandler();
         handler.SetMauiContext(new MauiContext(new PhoneServices(this)));
         Window.Handler = handler;
+        // The window's page gets a platform view too; MAUI then connects the page's alerts.
+        var pageHandler = new HostPageHandler();
+        pageHandler.SetMauiContext(handler.MauiContext!);
+        Window.Page!.Handler = pageHandler;
         Window.ModalPushed += (_, e) => Show($"[modal] {Describe(e.Modal)}");
         if (Window.Page is Shell shell)
         {
@@ -109,8 +120,9 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
 
     private Task<bool> OnAlert(Page page, AlertArguments alert)
     {
-        Show($"[alert] {alert.Title}: {alert.Message} [{alert.Accept}/{alert.Cancel}] -> {(AlertAnswer ? alert.Accept : alert.Cancel)}");
-        return Task.FromResult(AlertAnswer || alert.Cancel is null);
+        var accept = AlertAnswer && alert.Accept is not null;
+        Show($"[alert] {alert.Title}: {alert.Message} -> {(accept ? alert.Accept : alert.Cancel)}");
+        return Task.FromResult(accept);
     }
 
     private void OnToast(IToast toast) => Show($"[toast] {toast.Text}");
@@ -128,6 +140,12 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
     private sealed class HostWindowHandler : WindowHandler
     {
         protected override object CreatePlatformElement() => new();
+    }
+
+    /// <summary>The page's platform side: a plain object.</summary>
+    private sealed class HostPageHandler() : ViewHandler<IView, object>(ViewMapper)
+    {
+        protected override object CreatePlatformView() => new();
     }
 
     /// <summary>The app's services, plus the platform's alert dialog that MAUI looks up by key.</summary>

@@ -1,6 +1,7 @@
 // The phone's stand-in (not the app): starts the app and prints what the user would see, until
 // stopped. Settings: --backend URL (or GALDELIN_BACKEND_URL), the back end's address that stands in
-// for every environment's; --data DIR, the phone's storage.
+// for every environment's; --data DIR, the phone's storage; --signed-in, a phone on which the fitter
+// signed in before (else the app takes its login-required path).
 using Galdelin.AndroidHost;
 
 string Option(string name, string fallback)
@@ -12,6 +13,5 @@ string Option(string name, string fallback)
 var backend = Option("--backend", Environment.GetEnvironmentVariable("GALDELIN_BACKEND_URL") ?? "http://127.0.0.1:5080/installations/v1");
 var data = Option("--data", Path.Combine(AppContext.BaseDirectory, "phone-data"));
 Console.WriteLine($"[phone] back end {backend}");
-if (Environment.GetEnvironmentVariable("DEBUG_FC") == "1") AppDomain.CurrentDomain.FirstChanceException += (_, e) => Console.WriteLine("[fc] " + e.Exception.GetType().Name + ": " + e.Exception.Message.Split("\n")[0]);
-using var host = await PhoneHost.StartAsync(backend, data, line => Console.WriteLine(line));
+using var host = await PhoneHost.StartAsync(backend, data, line => Console.WriteLine(line), args.Contains("--signed-in"));
 await Task.Delay(Timeout.Infinite);

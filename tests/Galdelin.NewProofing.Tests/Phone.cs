@@ -35,7 +35,20 @@ public sealed class Phone : IAsyncDisposable
 
     public string BackendUrl => Backend.Urls.First() + "/installations/v1";
 
-    public static async Task<Phone> StartAsync(string? dataFolder = null, WebApplication? backend = null)
+    /// <summary>Exceptions thrown inside the app, for the message of a test that times out.</summary>
+    private static readonly List<string> Thrown = [];
+
+    static Phone() => AppDomain.CurrentDomain.FirstChanceException += (_, e) =>
+    {
+        lock (Thrown) Thrown.Add($"{e.Exception.GetType().Name}: {e.Exception.Message} {e.Exception.StackTrace?.Split('\n').FirstOrDefault()}");
+    };
+
+    private string Said()
+    {
+        lock (Screen) lock (Thrown) return $"the screen said:\n{string.Join("\n", Screen)}\nthe app threw:\n{string.Join("\n", Thrown.TakeLast(40))}";
+    }
+
+    public static async Task<Phone> StartAsync(bool signedIn = true, string? dataFolder = null, WebApplication? backend = null)
     {
         if (backend is null)
         {
@@ -44,15 +57,15 @@ public sealed class Phone : IAsyncDisposable
         }
         var data = dataFolder ?? Directory.CreateTempSubdirectory("phone").FullName;
         var screen = new List<string>();
-        var host = await PhoneHost.StartAsync(backend.Urls.First() + "/installations/v1", data, line => { lock (screen) screen.Add(line); });
+        var host = await PhoneHost.StartAsync(backend.Urls.First() + "/installations/v1", data, line => { lock (screen) screen.Add(line); }, signedIn);
         return new Phone(backend, host, screen, data);
     }
 
     /// <summary>Stops the phone and starts the app again on the same phone and back end.</summary>
-    public async Task<Phone> RestartAsync()
+    public async Task<Phone> RestartAsync(bool signedIn = true)
     {
         Host.Dispose();
-        return await StartAsync(DataFolder, Backend);
+        return await StartAsync(signedIn, DataFolder, Backend);
     }
 
     public Page? Page => Host.CurrentPage;
@@ -65,7 +78,7 @@ public sealed class Phone : IAsyncDisposable
             if (Page is T page) return page;
             await Task.Delay(50);
         }
-        throw new TimeoutException($"{typeof(T).Name} not shown; the screen said:\n{string.Join("\n", Screen)}");
+        throw new TimeoutException($"{typeof(T).Name} not shown; {Said()}");
     }
 
     public async Task Until(Func<bool> condition, string what, int seconds = 20)
@@ -75,7 +88,7 @@ public sealed class Phone : IAsyncDisposable
             if (await Host.Ui.Invoke(() => Task.FromResult(condition()))) return;
             await Task.Delay(50);
         }
-        throw new TimeoutException($"{what}; the screen said:\n{string.Join("\n", Screen)}");
+        throw new TimeoutException($"{what}; {Said()}");
     }
 
     /// <summary>Does what a tap does: runs the command on the UI thread.</summary>

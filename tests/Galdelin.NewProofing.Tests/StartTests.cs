@@ -9,7 +9,7 @@ public class StartTests
     [Fact]
     public async Task The_app_starts_on_Home_with_its_tabs_and_the_hosts_back_end()
     {
-        await using var phone = await Phone.StartAsync();
+        await using var phone = await Phone.StartAsync(signedIn: false);
 
         var shell = (Shell)phone.Host.Window.Page!;
         var tabs = shell.Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title);
@@ -17,5 +17,6 @@ public class StartTests
         Assert.IsType<HomePage>(shell.CurrentPage);
         Assert.Equal(phone.BackendUrl, StateHelper.BaseUrl);
         Assert.Contains("[page] HomePage \"Home\"", phone.Screen);
+        await phone.WaitForPage<LoginRequiredPage>();
     }
 }
