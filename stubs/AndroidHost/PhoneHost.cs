@@ -33,6 +33,7 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
             .Invoke(null, [() => Ui.IsMainThread, (Action<Action>)(action => Ui.Dispatch(action))]);
         typeof(AppInfo).GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, [new PhoneAppInfo(show)]);
+        typeof(DeviceInfo).GetMethod("SetCurrent", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, [new PhoneDeviceInfo()]);
         DispatcherProvider.SetCurrent(Ui);
     }
 
@@ -81,6 +82,8 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         Application = Services.GetRequiredService<IApplication>();
         // A new process on the phone: the sign-in client starts from the environment just applied.
         PCAWrapperB2C.Instance = new PCAWrapperB2C();
+        // Likewise the tag activation service, made again over this app's Bluetooth radio.
+        Galdelin.NewProofing.Services.TagActivationService._instance = null;
         if (signedIn)
         {
             // The fitter of the back end stand-in's seed signed in on this phone before.
