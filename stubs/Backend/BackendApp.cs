@@ -170,9 +170,11 @@ public static class BackendApp
                 } });
             }
         });
-        // immobilizer/enable|disable, gps/reset, reset, commands/manufacturer/get-configuration, ProgramPLFile
+        // immobilizer/enable|disable, gps/reset, reset, commands/manufacturer/get-configuration, ProgramPLFile;
+        // an installed unit that is off line refuses them (409).
         g.MapPost("installations/devices/{id}/{**command}", async (string id, string command, HttpRequest r) =>
         {
+            lock (s.Sync) if (s.Device(G(id)) is { Status: "INSTALLED", IsOnLine: false }) return Results.Conflict();
             string? body;
             if (r.HasFormContentType)
             {

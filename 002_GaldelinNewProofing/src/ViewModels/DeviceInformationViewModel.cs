@@ -68,7 +68,7 @@ public class DeviceInformationViewModel : ViewModelBase
     public Command ReplaceCommand => new(async p => await Replace(), p => IsReplaceEnabled);
     public Command   MalfunctionCommand => new(async p => await Malfunction(), p => IsMalfunctionEnabled);
     public Command   SCMCommand => new(async p => await SCM(),   p => IsSCMEnabled);
-    public bool CanExecuteMessageHistory { get; set; }
+    public bool CanExecuteMessageHistory { get; set; } = true;
     /// <summary>
     /// CanExecuteMessageHistory is cleared and set again on a worker thread, around a 200 ms pause.
     /// Navigation is queued to the main thread and not awaited, so the flag can become true before

@@ -1,0 +1,68 @@
+using Galdelin.NewProofing.Models;
+using Galdelin.NewProofing.ViewModels;
+using Galdelin.NewProofing.Views;
+using Microsoft.Maui.Controls;
+
+namespace Galdelin.NewProofing.Tests;
+
+public class MessageHistoryTests
+{
+    private const string Device = "de000000-0000-4000-8000-000000009001";
+
+    /// <summary>Home → previous installation → the installed unit → its last messages.</summary>
+    private static async Task<MessageHistoryViewModel> ToHistory(Phone phone)
+    {
+        var home = await phone.WaitForPage<HomePage>();
+        await phone.Tap(((HomeViewModel)home.BindingContext).PreviousInstallationCommand);
+        await Walk.FindDevice(phone, "GC9001");
+        var info = await phone.WaitForPage<DeviceInformationPage>();
+        var open = ((DeviceInformationViewModel)info.BindingContext).MessageHistoryCommand;
+        await phone.Ui(() => { if (open.CanExecute(null)) open.Execute(null); });
+        var history = await phone.WaitForPage<MessageHistoryPage>();
+        var vm = (MessageHistoryViewModel)history.BindingContext;
+        await phone.Until(() => vm.HistoryItems.Count > 0, "messages listed");
+        return vm;
+    }
+
+    [Fact]
+    public async Task The_last_messages_of_an_installed_device_are_listed_and_its_commands_reach_the_back_end()
+    {
+        await using var phone = await Phone.StartAsync();
+        var vm = await ToHistory(phone);
+
+        var list = phone.Page!.GetVisualTreeDescendants().OfType<CollectionView>().Single();
+        var row = ((IEnumerable<DeviceIndicatorsModel>)list.ItemsSource).First();
+        var shown = (View)list.ItemTemplate.CreateContent();
+        shown.BindingContext = row;
+        Assert.Equal(["4.10", "12.60", "9", "True", "False", "P", "False", "DRV-0042", "True"],
+            shown.GetVisualTreeDescendants().OfType<Label>().Skip(1).Select(label => label.Text));
+
+        foreach (var command in new[] { vm.DisableImmobilizerCommand, vm.ResetGPSCommand, vm.ResetDeviceCommand })
+        {
+            await phone.Tap(vm.DeviceCommand);
+            Assert.True(vm.HasShowOptions);
+            await phone.Tap(command);
+            await phone.Until(() => !vm.HasShowOptions && !vm.IsBusy && vm.SuccessVisibility, "command sent");
+        }
+        Assert.Equal(["immobilizer/disable", "gps/reset", "reset"],
+            phone.Stored.Commands.Where(c => c.DeviceId == Device).Select(c => c.Command));
+
+        await phone.Until(() => vm.HistoryItems.FirstOrDefault() is { } now && now != row, "messages refreshed by the timer");
+    }
+
+    [Fact]
+    public async Task A_command_the_back_end_refuses_shows_its_failure()
+    {
+        await using var phone = await Phone.StartAsync();
+        var vm = await ToHistory(phone);
+        lock (phone.Stored.Sync) phone.Stored.Device(Guid.Parse(Device))!.IsOnLine = false;
+
+        await phone.Tap(vm.DeviceCommand);
+        await phone.Tap(vm.ResetGPSCommand);
+
+        await phone.Until(() => vm.FailureVisibility && !vm.IsBusy, "command failed");
+        Assert.Equal("Resetting GPS failed.", vm.FailureText);
+        Assert.Contains("[toast] Web API Response Code: Conflict", phone.Screen);
+        Assert.Empty(phone.Stored.Commands);
+    }
+}
