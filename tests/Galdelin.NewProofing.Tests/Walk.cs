@@ -48,6 +48,16 @@ public static class Walk
         await phone.Tap(vm.ContinueCommand);
     }
 
+    /// <summary>Home's previous installation, the installed unit found by its serial, its device information shown.</summary>
+    public static async Task<DeviceInformationViewModel> ToInstalledUnit(Phone phone, string serial)
+    {
+        var home = await phone.WaitForPage<HomePage>();
+        await phone.Tap(((HomeViewModel)home.BindingContext).PreviousInstallationCommand);
+        await FindDevice(phone, serial);
+        var page = await phone.WaitForPage<DeviceInformationPage>();
+        return (DeviceInformationViewModel)page.BindingContext;
+    }
+
     public static async Task ChooseObjectType(Phone phone, string name)
     {
         var page = await phone.WaitForPage<SelectObjectTypePage>();
