@@ -14,7 +14,8 @@ public class StartTests
         var shell = (Shell)phone.Host.Window.Page!;
         var tabs = shell.Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title);
         Assert.Equal(["Home", "Settings"], tabs);
-        Assert.IsType<HomePage>(shell.CurrentPage);
+        // The tab's page: the sign-in page may already be shown over it.
+        Assert.IsType<HomePage>(((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).Page);
         Assert.Equal(phone.BackendUrl, StateHelper.BaseUrl);
         Assert.Contains("[page] HomePage \"Home\"", phone.Screen);
         await phone.WaitForPage<LoginRequiredPage>();
