@@ -12,11 +12,7 @@ public class MessageHistoryTests
     /// <summary>Home → previous installation → the installed unit → its last messages.</summary>
     private static async Task<MessageHistoryViewModel> ToHistory(Phone phone)
     {
-        var home = await phone.WaitForPage<HomePage>();
-        await phone.Tap(((HomeViewModel)home.BindingContext).PreviousInstallationCommand);
-        await Walk.FindDevice(phone, "GC9001");
-        var info = await phone.WaitForPage<DeviceInformationPage>();
-        var open = ((DeviceInformationViewModel)info.BindingContext).MessageHistoryCommand;
+        var open = (await Walk.ToInstalledUnit(phone, "GC9001")).MessageHistoryCommand;
         await phone.Ui(() => { if (open.CanExecute(null)) open.Execute(null); });
         var history = await phone.WaitForPage<MessageHistoryPage>();
         var vm = (MessageHistoryViewModel)history.BindingContext;
