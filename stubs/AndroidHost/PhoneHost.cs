@@ -101,15 +101,14 @@ public sealed class PhoneHost : IPlatformApplication, IDisposable
         if (Window.Page is Shell shell)
         {
             shell.Navigated += (_, _) => Show($"[page] {Describe(shell.CurrentPage)}");
-            // The renderer builds a tab's page when the tab is first shown; the shell tells it has
-            // navigated only then.
+            // The shell's renderer builds a tab's page when the tab is shown, first at start; the
+            // shell tells it has navigated only then.
+            void ShowTab() => ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
             shell.PropertyChanged += (_, e) =>
             {
-                if (e.PropertyName == nameof(Shell.CurrentState))
-                    ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+                if (e.PropertyName == nameof(Shell.CurrentState)) ShowTab();
             };
-            // What the shell's renderer does first: build the page of the current tab.
-            ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+            ShowTab();
         }
         IWindow window = Window;
         window.Created();
