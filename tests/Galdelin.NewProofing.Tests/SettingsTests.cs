@@ -27,6 +27,10 @@ public class SettingsTests
         return await phone.WaitForPage<SettingsPage>();
     }
 
+    /// <summary>The tab bar's titles.</summary>
+    private static string[] TabTitles(Phone phone) =>
+        ((Shell)phone.Host.Window.Page!).Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title).ToArray();
+
     /// <summary>What a tap on <paramref name="view"/> does: its tap gesture fires.</summary>
     private static void Tap(View view) =>
         typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)!
@@ -65,7 +69,7 @@ public class SettingsTests
     });
 
     [Fact]
-    public async Task Dutch_chosen_in_Settings_is_saved_and_used_at_the_next_start()
+    public async Task Dutch_chosen_in_Settings_shows_at_once_is_saved_and_used_at_the_next_start()
     {
         await using var phone = await Phone.StartAsync();
         var settings = await ToSettings(phone);
@@ -78,11 +82,16 @@ public class SettingsTests
         Assert.Equal("nl", Preferences.Get("Language", ""));
         Assert.Equal("nl", ((CultureInfo)Culture.GetValue(null)!).Name);
         Assert.Equal("nl", ((SettingsViewModel)settings.BindingContext).SelectedLanguage.LanguageCode);
+        var rows = settings.GetVisualTreeDescendants().OfType<CustomCellView>().Select(cell => cell.TitleText).ToArray();
+        Assert.Contains("Taal", rows);
+        Assert.Contains("Uitloggen", rows);
+        Assert.Equal(["Start", "Instellingen"], TabTitles(phone));
 
         Culture.SetValue(null, null); // a new process starts with no culture chosen
         await using var restarted = await phone.RestartAsync();
         await restarted.WaitForPage<HomePage>();
         Assert.Equal("nl", ((CultureInfo)Culture.GetValue(null)!).Name);
+        Assert.Equal(["Start", "Instellingen"], TabTitles(restarted));
     }
 
     [Fact]
