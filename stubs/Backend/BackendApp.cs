@@ -118,7 +118,8 @@ public static class BackendApp
             lock (s.Sync)
             {
                 var a = s.Accounts.FirstOrDefault(x => string.Equals(x.Key, key, StringComparison.OrdinalIgnoreCase));
-                if (a is null) return Results.NotFound();
+                // An unknown key: an answer with no name, address, email or phone, which the app reads as "not found".
+                if (a is null) return J(new ClaimAccountResponse());
                 s.Claims.Add(new ClaimRecord(key, a.UniqueId, DateTime.UtcNow));
                 return J(new ClaimAccountResponse { UniqueId = a.UniqueId, Name = a.Name, Address = a.Address!, Email = a.Email!, PhoneNumber = a.PhoneNumber });
             }

@@ -56,7 +56,15 @@ public class NewCustomerTests
         await using var phone = await Phone.StartAsync();
         await phone.WaitForPage<HomePage>();
         await phone.Ui(() => Shell.Current.GoToAsync(AppConstants.AccountEntryPage));
-        var entry = (AccountEntryViewModel)(await phone.WaitForPage<AccountEntryPage>()).BindingContext;
+        var page = await phone.WaitForPage<AccountEntryPage>();
+        var entry = (AccountEntryViewModel)page.BindingContext;
+        await phone.Ui(() => entry.NewInput = "NOPE-0000");
+        await phone.Tap(entry.SearchAccountCommand);
+        var noResult = page.GetVisualTreeDescendants().OfType<Label>().Single(label => label.Text == "No result found");
+        await phone.Until(() => noResult.IsVisible, "no result shown");
+        Assert.IsType<AccountEntryPage>(phone.Page);
+        Assert.Empty(phone.Stored.Claims);
+
         await phone.Ui(() => entry.NewInput = "CLAIM-12345");
         await phone.Tap(entry.SearchAccountCommand);
 
