@@ -18,7 +18,7 @@ public sealed class Phone : IAsyncDisposable
     {
         Backend = backend;
         Host = host;
-        Screen = screen;
+        _screen = screen;
         DataFolder = data;
     }
 
@@ -28,8 +28,10 @@ public sealed class Phone : IAsyncDisposable
 
     public PhoneHost Host { get; }
 
-    /// <summary>What the user saw, line by line.</summary>
-    public List<string> Screen { get; }
+    private readonly List<string> _screen;
+
+    /// <summary>What the user saw, line by line, so far (the UI thread goes on adding lines).</summary>
+    public string[] Screen { get { lock (_screen) return [.. _screen]; } }
 
     public string DataFolder { get; }
 
@@ -45,7 +47,7 @@ public sealed class Phone : IAsyncDisposable
 
     private string Said()
     {
-        lock (Screen) lock (Thrown) return $"the screen said:\n{string.Join("\n", Screen)}\nthe app threw:\n{string.Join("\n", Thrown.TakeLast(40))}";
+        lock (Thrown) return $"the screen said:\n{string.Join("\n", Screen)}\nthe app threw:\n{string.Join("\n", Thrown.TakeLast(40))}";
     }
 
     public static async Task<Phone> StartAsync(bool signedIn = true, string? dataFolder = null, WebApplication? backend = null)
