@@ -72,6 +72,10 @@ public sealed class Phone : IAsyncDisposable
 
     public Page? Page => Host.CurrentPage;
 
+    /// <summary>The tab bar's titles.</summary>
+    public string[] TabTitles =>
+        ((Shell)Host.Window.Page!).Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title).ToArray();
+
     /// <summary>Waits until the page in front is a <typeparamref name="T"/>, and gives its view model.</summary>
     public async Task<T> WaitForPage<T>(int seconds = 20) where T : Page
     {

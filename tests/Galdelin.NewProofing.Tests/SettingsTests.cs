@@ -27,10 +27,6 @@ public class SettingsTests
         return await phone.WaitForPage<SettingsPage>();
     }
 
-    /// <summary>The tab bar's titles.</summary>
-    private static string[] TabTitles(Phone phone) =>
-        ((Shell)phone.Host.Window.Page!).Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title).ToArray();
-
     /// <summary>What a tap on <paramref name="view"/> does: its tap gesture fires.</summary>
     private static void Tap(View view) =>
         typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)!
@@ -85,13 +81,13 @@ public class SettingsTests
         var rows = settings.GetVisualTreeDescendants().OfType<CustomCellView>().Select(cell => cell.TitleText).ToArray();
         Assert.Contains("Taal", rows);
         Assert.Contains("Uitloggen", rows);
-        Assert.Equal(["Start", "Instellingen"], TabTitles(phone));
+        Assert.Equal(["Start", "Instellingen"], phone.TabTitles);
 
         Culture.SetValue(null, null); // a new process starts with no culture chosen
         await using var restarted = await phone.RestartAsync();
         await restarted.WaitForPage<HomePage>();
         Assert.Equal("nl", ((CultureInfo)Culture.GetValue(null)!).Name);
-        Assert.Equal(["Start", "Instellingen"], TabTitles(restarted));
+        Assert.Equal(["Start", "Instellingen"], restarted.TabTitles);
     }
 
     [Fact]

@@ -11,9 +11,8 @@ public class StartTests
     {
         await using var phone = await Phone.StartAsync(signedIn: false);
 
+        Assert.Equal(["Home", "Settings"], phone.TabTitles);
         var shell = (Shell)phone.Host.Window.Page!;
-        var tabs = shell.Items[0].Items.SelectMany(section => section.Items).Select(content => content.Title);
-        Assert.Equal(["Home", "Settings"], tabs);
         // The tab's page: the sign-in page may already be shown over it.
         Assert.IsType<HomePage>(((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).Page);
         Assert.Equal(phone.BackendUrl, StateHelper.BaseUrl);
