@@ -45,7 +45,7 @@ public class CircularProgressView : SKCanvasView
             StrokeWidth = strokeWidth
         };
 
-        SKRect arcRect = new SKRect(strokeWidth, strokeWidth, info.Width - strokeWidth, info.Height - strokeWidth);
+        SKRect arcRect = new SKRect(info.Width / 2f - radius, info.Height / 2f - radius, info.Width / 2f + radius, info.Height / 2f + radius);
 
         canvas.DrawCircle(info.Width / 2f, info.Height / 2f, radius, paint);
 
