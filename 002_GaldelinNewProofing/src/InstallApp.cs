@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.Threading;
 using System.Xml;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Reflection;
 
@@ -44,15 +45,21 @@ class InstallApp
             Windows.Management.Deployment.PackageManager packageManager =
                 new Windows.Management.Deployment.PackageManager();
             XmlDocument appxManifestXmlDoc = new XmlDocument();
-            appxManifestXmlDoc.Load("AppxManifest.xml");
+            string manifestPath = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "AppxManifest.xml");
+            appxManifestXmlDoc.Load(manifestPath);
 
             string Identity = appxManifestXmlDoc.DocumentElement.SelectSingleNode("//*[local-name()='Identity']").Attributes["Name"].Value;
             string md5 = CreateMD5(Environment.UserName);
-            // The suffix check keeps reruns for the same user from appending it twice, and the
-            // capability is added only together with the rename.
+            // The suffix check keeps reruns for the same user from appending it twice, another
+            // user's suffix is replaced, and the capability is added only when missing.
             if (!Identity.EndsWith("." + md5))
             {
                 XmlAttribute IdentityAttr = appxManifestXmlDoc.DocumentElement.SelectSingleNode("//*[local-name()='Identity']").Attributes["Name"];
+                XmlNode existingCap = appxManifestXmlDoc.DocumentElement.SelectSingleNode("//*[local-name()='Capability' and @Name='packageQuery']");
+                if (existingCap != null && Regex.IsMatch(Identity, "\\.[0-9a-f]{10}$"))
+                {
+                    IdentityAttr.Value = Identity.Substring(0, Identity.Length - 11);
+                }
                 IdentityAttr.Value += "." + md5;
 
                 // Add forpackageQuery capability
@@ -65,10 +72,13 @@ class InstallApp
                 XmlNode newNode = references.OwnerDocument.ImportNode(xmldoc.DocumentElement, true);
 
                 // Inserts the capability as the first child of Capabilities.
-                references.PrependChild(newNode);
+                if (existingCap == null)
+                {
+                    references.PrependChild(newNode);
+                }
 
                 // Save manifest for multiple local users on same machine
-                appxManifestXmlDoc.Save("AppxManifest.xml");
+                appxManifestXmlDoc.Save(manifestPath);
             }
 
 
