@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Security.Cryptography;
 using Galdelin.NewProofing.MSALClient;
 using Android.App;
@@ -37,13 +38,13 @@ public class MainActivity : MauiAppCompatActivity
 
 
         // Above API 30 Bluetooth access is split into separate runtime permissions (advertise,
-        // scan, connect), each checked and requested on its own with request code 102.
+        // scan, connect), each checked on its own and requested together with request code 102.
+        var bluetoothPermissions = new List<string>();
         if ((int)Android.OS.Build.VERSION.SdkInt > 30 &&
                 ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothAdvertise) !=
                 (Permission)Android.Content.PM.Permission.Granted)
         {
-            ActivityCompat.RequestPermissions(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity,
-                new string[] { Android.Manifest.Permission.BluetoothAdvertise }, 102);
+            bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothAdvertise);
 
         }
 
@@ -51,8 +52,7 @@ public class MainActivity : MauiAppCompatActivity
             ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothScan) !=
             (Permission)Android.Content.PM.Permission.Granted)
         {
-            ActivityCompat.RequestPermissions(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity,
-                new string[] { Android.Manifest.Permission.BluetoothScan }, 102);
+            bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothScan);
 
         }
 
@@ -60,8 +60,13 @@ public class MainActivity : MauiAppCompatActivity
             ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothConnect) !=
             (Permission)Android.Content.PM.Permission.Granted)
         {
+            bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothConnect);
+        }
+
+        if (bluetoothPermissions.Count > 0)
+        {
             ActivityCompat.RequestPermissions(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity,
-                new string[] { Android.Manifest.Permission.BluetoothConnect }, 102);
+                bluetoothPermissions.ToArray(), 102);
         }
 
         // At API 30 and below only the legacy Bluetooth permission applies.
