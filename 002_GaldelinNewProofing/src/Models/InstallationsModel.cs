@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Text.Json;
 using System.Text.Json.Serialization;
 using CommunityToolkit.Mvvm.ComponentModel;
 
@@ -271,11 +272,23 @@ namespace Galdelin.NewProofing.Models
         public DateTime LastUpdated { get; set; }
         public string DeletedBy { get; set; }
         /// <summary>
-        /// Non-nullable DateTime. The payload must carry a real date here, because a JSON null
-        /// throws during deserialization.
+        /// Non-nullable DateTime. A JSON null here is read as default(DateTime), which is
+        /// DateTime.MinValue.
         /// </summary>
+        [JsonConverter(typeof(NullAsDefaultDateConverter))]
         public DateTime Deleted { get; set; }
         public bool IsDeleted { get; set; }
+
+        private sealed class NullAsDefaultDateConverter : JsonConverter<DateTime>
+        {
+            public override bool HandleNull => true;
+
+            public override DateTime Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
+                => reader.TokenType == JsonTokenType.Null ? default : reader.GetDateTime();
+
+            public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options)
+                => writer.WriteStringValue(value);
+        }
     }
     /// <summary>
     /// Strongly typed form of an installation, with the nested account, object, type and answered
