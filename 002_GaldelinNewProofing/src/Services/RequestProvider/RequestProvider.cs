@@ -303,6 +303,8 @@ namespace Galdelin.NewProofing.Services.RequestProvider
                 if (await EnsureSuccessStatus(response, uri))
                 {
                     var contents = await response.Content.ReadAsStringAsync();
+                    if (string.IsNullOrEmpty(contents))
+                        return default(TResult);
                     var responseStream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false);
                     return JsonSerializer.Deserialize<TResult>(responseStream, Options);
 
@@ -861,13 +863,20 @@ namespace Galdelin.NewProofing.Services.RequestProvider
                 {
                     // Only this exception type falls back to interactive sign-in. Any other
                     // failure is just captured.
-                    var result = await PCAWrapperB2C.Instance.AcquireTokenInteractiveAsync(B2CConstants.Scopes).ConfigureAwait(false);
-                    if (result.IdToken is not null)
+                    try
                     {
-                        StateHelper.IdToken = result.IdToken;
-                        StateHelper.TokenExpiresOn = ServiceHelper.GetExpiryDate(result.ClaimsPrincipal);
+                        var result = await PCAWrapperB2C.Instance.AcquireTokenInteractiveAsync(B2CConstants.Scopes).ConfigureAwait(false);
+                        if (result.IdToken is not null)
+                        {
+                            StateHelper.IdToken = result.IdToken;
+                            StateHelper.TokenExpiresOn = ServiceHelper.GetExpiryDate(result.ClaimsPrincipal);
 
-                        await SecureStorage.SetAsync("IdToken", result.IdToken);
+                            await SecureStorage.SetAsync("IdToken", result.IdToken);
+                        }
+                    }
+                    catch (Exception uiEx)
+                    {
+                        Sentry.SentrySdk.CaptureException(uiEx);
                     }
                 }
                 catch (Exception ex)
