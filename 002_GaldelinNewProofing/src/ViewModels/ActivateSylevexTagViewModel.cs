@@ -44,6 +44,7 @@ namespace Galdelin.NewProofing.ViewModels
         private bool _isCheckingLocation;
         private int _rssi;
         private bool _hasShowSuccesLabel;
+        private object _expectedTagId;
         public TagActivationService TagActivationService { get; private set; }
         public event APICallCompletedEventHandler<bool> APICallCompleted;
         public Command OnAppearingCommand => new Command(OnAppearing);
@@ -295,6 +296,7 @@ namespace Galdelin.NewProofing.ViewModels
                 {
                     // Clearing TagInfo here forces every new scan to wait for a fresh tag reply
                     // before Continue is offered.
+                    _expectedTagId = TagActivationService.TagInfo?.id;
                     TagActivationService.SetTagInfo(null);
                     
                     if (DeviceInfo.Platform == DevicePlatform.Android)
@@ -404,10 +406,10 @@ namespace Galdelin.NewProofing.ViewModels
             TagActivationService.Start(transmittedBeaconData,
                 (BeaconInfo eventData) =>
                 {
-                    // Only a reply from the tag already stored in TagInfo is accepted; other tags
-                    // are ignored. This callback can fire before TagInfo is set, so TagInfo must
-                    // be non-null before scanning starts or the id comparison will throw.
-                    if (BeaconInformation != null && BeaconInformation.Beacon.tag_message && BeaconInformation.Beacon.id == TagActivationService.TagInfo.id)
+                    // Only a reply from the tag stored in TagInfo before the scan is accepted; other
+                    // tags are ignored. This callback can fire before TagInfo is set again, so the
+                    // id is captured before TagInfo is cleared and compared here.
+                    if (BeaconInformation != null && BeaconInformation.Beacon.tag_message && object.Equals(BeaconInformation.Beacon.id, _expectedTagId))
                     {
                         // BeaconInformation is replaced with the decoded reply, so the activated
                         // flag checked below comes from the tag's own message, not from the signal
