@@ -40,7 +40,7 @@ namespace Galdelin.NewProofing.ViewModels
             set
             {
                 _accountListName = value;
-                RaisePropertyChangedEvent("AccountListName");
+                RaisePropertyChangedEvent("WhiteLabelList");
             }
         }
 
