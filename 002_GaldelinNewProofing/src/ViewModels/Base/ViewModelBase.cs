@@ -76,7 +76,14 @@ public abstract class ViewModelBase : ObservableObject
     public bool IsNextBusy
     {
         get => _isNextBusy;
-        set => SetProperty(ref _isNextBusy, value);
+        set
+        {
+            if (SetProperty(ref _isNextBusy, value))
+            {
+                OnPropertyChanged(nameof(CanExecuteNext));
+                OnPropertyChanged(nameof(ContinueCommand));
+            }
+        }
     }
 
     public INavigationService NavigationService { get; }
@@ -171,7 +178,11 @@ public abstract class ViewModelBase : ObservableObject
         get => _isNextEnabled;
         set
         {
-            SetProperty(ref _isNextEnabled, value);
+            if (SetProperty(ref _isNextEnabled, value))
+            {
+                OnPropertyChanged(nameof(CanExecuteNext));
+                OnPropertyChanged(nameof(ContinueCommand));
+            }
 
         }
     }
