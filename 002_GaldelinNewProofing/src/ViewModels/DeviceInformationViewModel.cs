@@ -100,7 +100,7 @@ public class DeviceInformationViewModel : ViewModelBase
 
     /// <summary>
     /// Rebuilds the metadata rows each time the page appears. The labels are fixed, untranslated
-    /// strings. The rows are appended and never cleared here, so a second appearance adds them
+    /// strings. The rows are cleared first, so a second appearance does not add them
     /// again.
     /// </summary>
     public void OnAppearing()
@@ -109,6 +109,7 @@ public class DeviceInformationViewModel : ViewModelBase
         IsNextEnabled = true;
         HasShowOptions = false;
 
+        DeviceMetadata.Clear();
         DeviceMetadata.Add(new MiscData("Invoice Owner",AccountName));
         DeviceMetadata.Add(new MiscData("Service", Service));
         DeviceMetadata.Add(new MiscData("Object Name", ObjectName));
