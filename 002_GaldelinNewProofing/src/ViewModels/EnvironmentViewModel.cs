@@ -113,8 +113,7 @@ namespace Galdelin.NewProofing.ViewModels
                     // environment's settings instead of reusing the old instance.
                     PCAWrapperB2C.Instance = new PCAWrapperB2C();
                     await ServiceHelper.LoginRequired();
-                    // Busy and Next are not reset if GetWhiteLabelConfig throws, because the empty
-                    // catch swallows every exception.
+                    // Busy and Next are reset by the catch below if GetWhiteLabelConfig throws.
                     IsBusy = true;
                     IsNextEnabled = false;
                     await App.GetWhiteLabelConfig(_apiService);
@@ -122,9 +121,16 @@ namespace Galdelin.NewProofing.ViewModels
                     IsNextEnabled = true;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                Console.WriteLine("Environment change failed: " + ex);
+                IsBusy = false;
+                IsNextEnabled = true;
+                var page = Application.Current?.MainPage;
+                if (page != null)
+                {
+                    await page.DisplayAlert("Error", "The environment could not be changed. Please try again.", "OK");
+                }
             }
         }
     }
