@@ -147,10 +147,15 @@ namespace Galdelin.NewProofing.ViewModels
                 await NavigationService.NavigateToAsync("SearchDevicePage",
                     new Dictionary<string, object> { { "IsExistingUnit", true } });
             }
+            catch (Exception ex)
+            {
+                IsNextEnabled = true;
+                _logger.LogError(ex, "PreviousInstallation in HomeViewModel");
+            }
             finally
             {
-                // The finally resets busy even when navigation throws; the exception still
-                // propagates, and ExecutePreviousDevice does not re-enable Next.
+                // The finally resets busy even when navigation throws; the catch logs the
+                // error and re-enables Next.
                 IsCheckPreviousBusy = false;
             }
         }
