@@ -113,27 +113,47 @@ namespace Galdelin.NewProofing.ViewModels
                             // Guid.Parse throws if StateHelper.UserId is not a valid Guid; the
                             // outer catch then stops the resume.
                             StateHelper.SaveInstallation.UserId = Guid.Parse(StateHelper.UserId);
-                            // Ids are copied only when the part exists, so a missing part keeps
-                            // the id from the previous session.
+                            // Ids are copied when the part exists; a missing part resets its id
+                            // to the default value.
                             if(result.Account is not null)
                             {
                                 StateHelper.SaveInstallation.AccountId = result.Account.UniqueId;
+                            }
+                            else
+                            {
+                                StateHelper.SaveInstallation.AccountId = default;
                             }
                             if(result.ObjectType is not null)
                             {
                                 StateHelper.SaveInstallation.ObjectTypeId = result.ObjectType.UniqueId;
                             }
+                            else
+                            {
+                                StateHelper.SaveInstallation.ObjectTypeId = default;
+                            }
                             if (result.Service is not null)
                             {
                                 StateHelper.SaveInstallation.ServiceId = result.Service.UniqueId;
+                            }
+                            else
+                            {
+                                StateHelper.SaveInstallation.ServiceId = default;
                             }
                             if (result.DeviceType is not null)
                             {
                                 StateHelper.SaveInstallation.DeviceTypeId = result.DeviceType.UniqueId;
                             }
+                            else
+                            {
+                                StateHelper.SaveInstallation.DeviceTypeId = default;
+                            }
                             if (result.Device is not null)
                             {
                                 StateHelper.SaveInstallation.DeviceId = result.Device.UniqueId;
+                            }
+                            else
+                            {
+                                StateHelper.SaveInstallation.DeviceId = default;
                             }
                             // This switch has no default arm, so a new EInstallationType value
                             // throws SwitchExpressionException and the installation cannot be
@@ -213,6 +233,12 @@ namespace Galdelin.NewProofing.ViewModels
                                 // the information page later overwrites with a JSON string.
                                 StateHelper.SaveInstallation.InstallationInformation = deviceTypeInfo;
 
+                            }
+                            else
+                            {
+                                StateHelper.SaveInstallation.ObjectInformation = new Dictionary<string, object>();
+                                StateHelper.SaveInstallation.ServiceInformation = new Dictionary<string, object>();
+                                StateHelper.SaveInstallation.InstallationInformation = new Dictionary<string, object>();
                             }
                             // Lookup lists are fetched only when still null, so data loaded
                             // earlier in the session is reused and never refreshed here.
