@@ -56,7 +56,7 @@ namespace Galdelin.NewProofing.ViewModels
                 failureVisibility = value;
                 if (value)
                 {
-                    successVisibility = false;
+                    SuccessVisibility = false;
                 }
 
                 RaisePropertyChangedEvent(nameof(FailureVisibility));
@@ -111,6 +111,8 @@ namespace Galdelin.NewProofing.ViewModels
         }
 
         Microsoft.Maui.Dispatching.IDispatcherTimer _debugDataTimer;
+        private readonly object _timerLock = new object();
+        private bool _isPageActive;
         private int step = 20;
         private int page = 1;
         /// <summary>
@@ -161,6 +163,7 @@ namespace Galdelin.NewProofing.ViewModels
 
             CountDownValue = defaultFrequencyOfTimer;
             _debugDataTimer = null;
+            _isPageActive = true;
 
             DeviceDisplay.Current.KeepScreenOn = true;
 
@@ -191,7 +194,11 @@ namespace Galdelin.NewProofing.ViewModels
         /// </summary>
         void PerformCleanUpOnExit()
         {
-            StopTimer();
+            lock (_timerLock)
+            {
+                _isPageActive = false;
+                StopTimer();
+            }
             try
             {
                 if (_cancellationTokenSource != null)
@@ -521,7 +528,13 @@ namespace Galdelin.NewProofing.ViewModels
                 {
                     _debugDataTimer.Tick += DebugDataTimer_Elapsed;
                 }
-                _debugDataTimer.Start();
+                lock (_timerLock)
+                {
+                    if (_isPageActive)
+                    {
+                        _debugDataTimer.Start();
+                    }
+                }
             });
 
             // Start or Restart count down timer
@@ -550,14 +563,17 @@ namespace Galdelin.NewProofing.ViewModels
         }
 
         /// <summary>
-        /// This does nothing unless the timer is running. When it is, it also cancels the countdown
-        /// loop so the displayed seconds stop with the timer.
+        /// This always detaches the tick handler. When the timer is running, it also stops it and
+        /// cancels the countdown loop so the displayed seconds stop with the timer.
         /// </summary>
         void StopTimer()
         {
-            if (_debugDataTimer != null && _debugDataTimer.IsRunning)
+            if (_debugDataTimer != null)
             {
                 _debugDataTimer.Tick -= DebugDataTimer_Elapsed;
+            }
+            if (_debugDataTimer != null && _debugDataTimer.IsRunning)
+            {
                 _debugDataTimer.Stop();
                 _cancellationTokenSource?.Cancel();
             }
