@@ -134,6 +134,7 @@ public class ModuleTestViewModel : ViewModelBase
     }
 
     private bool IsVisitingHistory { get; set; }
+    private bool _hasExited;
     /// <summary>
     /// While the history modal is open, IsVisitingHistory stays true, so PerformCleanUpOnExit
     /// leaves the polling timer running. Results keep arriving while the installer reads the
@@ -187,6 +188,7 @@ public class ModuleTestViewModel : ViewModelBase
         // Coming back from the history modal clears the flag, so a later real exit stops the timer
         // again.
         IsVisitingHistory = false;
+        _hasExited = false;
        
 
         // The screen stays awake while steps are being tested. PerformCleanUpOnExit turns this off
@@ -497,10 +499,11 @@ public class ModuleTestViewModel : ViewModelBase
     /// <summary>
     /// Sends the current step's input to the server and acts on the returned status. Success
     /// completes the step, Failed stops polling and Waiting re-arms the timer. The finally block
-    /// always tries to re-arm.
+    /// re-arms unless the step succeeded or failed, or the page was left.
     /// </summary>
     private async Task GetDebugData()
     {
+        bool rearm = true;
         try
         {
             // While input is still pending, nothing is sent. The submit handlers clear the flags
@@ -522,12 +525,18 @@ public class ModuleTestViewModel : ViewModelBase
                 Helpers.StateHelper.InstallationTestResponse.UniqueId.ToString(), CurrentStep.UniqueId.ToString(),
                 executeStepRequest);
 
+            if (_hasExited)
+            {
+                return;
+            }
+
             if (debugData != null)
             {
                 if (debugData.TestStatus == ETestStatus.SUCCEEDED)
                 {
                     NumericText = "";
                     StringText = "";
+                    rearm = false;
                     HasInputText = HasButton = HasInputNumeric = false;
 
                     TestCompleted();
@@ -537,6 +546,7 @@ public class ModuleTestViewModel : ViewModelBase
                 {
                     SentrySdk.CaptureMessage($"Current Step({DisplayText}), Failed.");
                     StopTimer();
+                    rearm = false;
                     return;
                 }
                 else if (debugData.TestStatus == ETestStatus.RUNNING)
@@ -560,7 +570,10 @@ public class ModuleTestViewModel : ViewModelBase
         }
         finally
         {
-            RunTimerIfStopped();
+            if (rearm && !_hasExited)
+            {
+                RunTimerIfStopped();
+            }
         }
     }
 
@@ -1081,6 +1094,7 @@ public class ModuleTestViewModel : ViewModelBase
             // Leaving for the history modal keeps polling. Any other exit stops it.
             if (!IsVisitingHistory)
             {
+                _hasExited = true;
                 StopTimer();
             }
         }
