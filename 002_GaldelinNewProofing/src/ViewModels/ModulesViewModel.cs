@@ -106,7 +106,9 @@ public partial class ModulesViewModel : ViewModelBase
             catch (Exception ex)
             {
                 IsBusy = false;
+                isLoaded = false;
                 _logger.LogError(ex, "");
+                ShowToast("Couldn't load modules list. Please try again.");
             }
             finally
             {
@@ -265,14 +267,15 @@ public partial class ModulesViewModel : ViewModelBase
                     installationModule.Modules.Add(item);
                 }
 
+                var previousInstallationTestResponse = StateHelper.InstallationTestResponse;
                 installTestResponse = await _apiService.ModulesTests(StateHelper.IdToken, installationModule);
                 // The response is stored before it is examined, so later steps read the fresh
                 // result.
                 StateHelper.InstallationTestResponse = installTestResponse;
                 if (installTestResponse != null)
                 {
-                    var currentInstallationTestResponse = StateHelper.InstallationTestResponse;
-                    if (currentInstallationTestResponse != null)
+                    var currentInstallationTestResponse = previousInstallationTestResponse;
+                    if (currentInstallationTestResponse?.InstallationTestSteps != null)
                     {
                         foreach (var item in installTestResponse.InstallationTestSteps)
                         {
