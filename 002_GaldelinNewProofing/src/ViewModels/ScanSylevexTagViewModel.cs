@@ -235,6 +235,9 @@ public class ScanSylevexTagViewModel : ViewModelBase
                         Sentry.SentrySdk.CaptureMessage("No device found on the server for this scanned tag for replacement. " + BeaconInformation.Beacon?.id, Sentry.SentryLevel.Info);
 
                         await Application.Current.MainPage.DisplayAlert("Not found", "No device found on the server for this scanned tag for replacement.", "OK");
+                        IsBusy = false;
+                        IsNextBusy = false;
+                        IsNextEnabled = true;
                     }
                 }
                 // Every path through the success branch ends here, so a press after a found tag
@@ -271,10 +274,13 @@ public class ScanSylevexTagViewModel : ViewModelBase
         }
         catch (Exception ex)
         {
-            // On failure only the next-button flags are restored; ButtonText and IsBusy stay as
-            // they were set at the start of the press.
+            // On failure the busy flags are restored and a "Scanning..." label goes back to "Scan".
+            Sentry.SentrySdk.CaptureException(ex);
+            IsBusy = false;
             IsNextBusy = false;
             IsNextEnabled = true;
+            if (ButtonText == "Scanning...")
+                ButtonText = "Scan";
         }
     }
 
@@ -353,6 +359,9 @@ public class ScanSylevexTagViewModel : ViewModelBase
         // the full installation flow.
         TagActivationService.Start(beaconData, (eventData) =>
         {
+            BeaconData decodedTag = TagActivationService.DecodeBeaconInfo(eventData);
+            if (decodedTag == null || !decodedTag.Beacon.tag_message)
+                return;
             TagActivationService.Vibrate();
             SetBeaconInfo(eventData);
             BeaconInformation = TagActivationService.DecodeBeaconInfo(eventData);
