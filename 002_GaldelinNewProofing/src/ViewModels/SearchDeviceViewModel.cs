@@ -156,9 +156,11 @@ public class SearchDeviceViewModel : BaseSearchDeviceViewModel
                 else
                 {
                     HasDevice = false;
-                    // Next stays enabled when nothing is found; HasDevice false tells the view no
-                    // device is shown.
-                    IsNextEnabled = true;
+                    // Next is disabled when nothing is found and the previous results and device
+                    // id are cleared; HasDevice false tells the view no device is shown.
+                    IsNextEnabled = false;
+                    SearchResults = new System.Collections.ObjectModel.ObservableCollection<SearchDevice>();
+                    StateHelper.SaveInstallation.DeviceId = default;
                 }
                 IsBusy = false;
             }
