@@ -300,6 +300,8 @@ public class SearchInstallationsViewModel : BaseSearchDeviceViewModel
             _logger.LogError(ex, "Device/Installation_SearchViewModel OnAppearing " + ex.StackTrace);
             IsBusy = false;
             HasDevice = false;
+            latestInstallation = null;
+            IsNextEnabled = false;
         }
     }
 
