@@ -140,8 +140,8 @@ public class SelectCustomerViewModel : ViewModelBase
             if (_selectedAccount != value)
             {
                 _selectedAccount = value;
-                // Any account that gets assigned enables Next.
-                IsNextEnabled = true;
+                // Next is enabled only while an account is assigned.
+                IsNextEnabled = value != null;
                 StateHelper.SelectedAccount = _selectedAccount;
                 RaisePropertyChangedEvent();
             }
