@@ -288,11 +288,10 @@ public partial class DeviceInformationPage : ContentPage {
 		// ZIndex 150 puts the busy overlay above everything in mainGrid, including the menu and
 		// the button. It is added to rootLayout after mainGrid, so it also draws last.
 		var busyLayout = new StackLayout { ZIndex = 150 };
-		// Only the position (0.5, 0.5) is proportional, so the width and height of 1 are device
-		// units. The overlay therefore depends on its children's FillAndExpand options, not on
-		// these bounds, to cover the page.
+		// Both the position (0.5, 0.5) and the size of 1 by 1 are proportional, so the overlay
+		// covers the whole page.
 		AbsoluteLayout.SetLayoutBounds (busyLayout, new Rect (0.5, 0.5, 1, 1));
-		AbsoluteLayout.SetLayoutFlags (busyLayout, AbsoluteLayoutFlags.PositionProportional);
+		AbsoluteLayout.SetLayoutFlags (busyLayout, AbsoluteLayoutFlags.All);
 		var busyBackground = new Grid {
 			BackgroundColor = Colors.Black,
 			HorizontalOptions = LayoutOptions.FillAndExpand,
