@@ -22,8 +22,7 @@ namespace Galdelin.NewProofing.Views
                 // confirmation line and the "passed by" user name instead.
                 _viewModel.HasCommentRequired = !(Helpers.StateHelper.InstallationType == Enums.InstallationType.ReExamination);
 
-                // This switch has no default arm, so an InstallationType outside these six throws
-                // here, and the catch below leaves the page without InitializeComponent.
+                // An InstallationType outside these six keeps the current heading.
                 _viewModel.Heading = Helpers.StateHelper.InstallationType switch
                 {
                     Enums.InstallationType.Installation => Translator.Translate("DeviceInstallationSummary"),
@@ -31,12 +30,13 @@ namespace Galdelin.NewProofing.Views
                     Enums.InstallationType.Replace => Translator.Translate("DeviceReplaceSummary"),
                     Enums.InstallationType.Move => Translator.Translate("DeviceMoveSummary"),
                     Enums.InstallationType.ReExamination => Translator.Translate("RecertificationSummary"),
-                    Enums.InstallationType.Uninstall => Translator.Translate("UninstallationSummary")
+                    Enums.InstallationType.Uninstall => Translator.Translate("UninstallationSummary"),
+                    _ => _viewModel.Heading
                 };
-
-                InitializeComponent();
             }
             catch (Exception) { }
+
+            InitializeComponent();
         }
 
         protected override void OnDisappearing()
