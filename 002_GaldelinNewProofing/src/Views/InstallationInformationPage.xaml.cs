@@ -192,8 +192,9 @@ public partial class InstallationInformationPage : ContentPage
                 }
             }
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            SentrySdk.CaptureException(ex);
         }
     }
 
