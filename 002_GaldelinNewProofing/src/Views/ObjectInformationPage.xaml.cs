@@ -228,9 +228,9 @@ public partial class ObjectInformationPage : ContentPage
     protected override void OnDisappearing()
     {
         base.OnDisappearing();
-        // Assigns a new layout to the field only; the one shown on screen keeps its children, so
-        // the next OnAppearing adds another set below them.
-        EntriesStackLayout = new VerticalStackLayout();
+        // Empties the layout shown on screen, so the next OnAppearing builds its set of fields
+        // into it from scratch.
+        EntriesStackLayout.Children.Clear();
     }
 
     /// <summary>
