@@ -14,7 +14,7 @@ public class AssignObjectTypeToAccountCommand : BaseCommand, IRequest<bool>
 	public Guid AccountId { get; set; }
 	public Guid ObjectTypeId { get; set; }
 	/// <summary>
-	/// Same pattern as removal, so the assign and remove of one pair produce equal ids.
+	/// Removal adds "_remove" to this pattern, so the assign and remove of one pair have distinct ids.
 	/// </summary>
 	public override string MessageId => $"{AccountId}_{ObjectTypeId}";
 	public override string RoutingKey => AccountId.ToString();

@@ -14,8 +14,8 @@ public class RemoveObjectTypeFromAccountCommand : BaseCommand, IRequest<bool>
 	public Guid AccountId { get; set; }
 	public Guid ObjectTypeId { get; set; }
 	/// <summary>
-	/// Equal to the assign command's id for the same account and type pair.
+	/// Distinct from the assign command's id for the same account and type pair.
 	/// </summary>
-	public override string MessageId => $"{AccountId}_{ObjectTypeId}";
+	public override string MessageId => $"{AccountId}_{ObjectTypeId}_remove";
 	public override string RoutingKey => AccountId.ToString();
 }
