@@ -20,8 +20,8 @@ public class CreateAccountPointOfInterestCommand : BaseCommand, IRequest<bool>
 	public double? Lat { get; set; }
 	public double? Lng { get; set; }
 	/// <summary>
-	/// The id is the name alone, so same-named points in different accounts share an id.
+	/// The id combines the account and the name, so same-named points in different accounts have distinct ids.
 	/// </summary>
-	public override string MessageId => Name;
+	public override string MessageId => $"{AccountId}:{Name}";
 	public override string RoutingKey => AccountId.ToString();
 }
