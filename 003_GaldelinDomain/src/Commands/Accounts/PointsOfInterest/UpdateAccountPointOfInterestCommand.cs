@@ -18,8 +18,8 @@ public class UpdateAccountPointOfInterestCommand : BaseCommand, IRequest<bool>, 
 	public double? Lat { get; set; }
 	public double? Lng { get; set; }
 	/// <summary>
-	/// The id is UniqueId only, so every update of one point carries the same id.
+	/// The id combines UniqueId with the updated values, so different updates of one point carry different ids.
 	/// </summary>
-	public override string MessageId => UniqueId.ToString();
+	public override string MessageId => FormattableString.Invariant($"{UniqueId}:{Name}:{Address}:{Lat}:{Lng}");
 	public override string RoutingKey => AccountId.ToString();
 }
