@@ -16,6 +16,7 @@ public class UpdateTrackingDeviceCrmCommand : BaseCommand, IRequest<bool>, IHasU
     public string? ScmCode { get; set; }
     public string? ActivationCode { get; set; }
     public string? Temarks { get; set; }
+    public string? Remarks { get => Temarks; set => Temarks = value; }
     public string? SecurityCode { get; set; }
     public int? SimcardId { get; set; }
     public int? InStockForCustomerId { get; set; }
