@@ -30,9 +30,9 @@ public class CreateDeviceCommand : BaseCommand, IRequest<bool>
     }
 
     /// <summary>
-    /// The name is the message id, so two devices created with the same name share an id.
+    /// The command id is the message id, so each creation has its own id.
     /// </summary>
-    public override string MessageId => Name;
+    public override string MessageId => CommandId.ToString();
     /// <summary>
     /// Routed by the command id, as there is no device id yet.
     /// </summary>
