@@ -28,9 +28,9 @@ namespace Galdelin.Domain.Commands.Objects
         }
 
         /// <summary>
-        /// Message id is the object's UniqueId, so two entries for one object share it.
+        /// Message id combines the object's UniqueId, the geozone and the time of the entry.
         /// </summary>
-        public override string MessageId => UniqueId.ToString();
+        public override string MessageId => $"{UniqueId}:{GeozoneUniqueId}:{LastSeen.Ticks}";
 
         public override string RoutingKey => UniqueId.ToString();
     }
