@@ -31,9 +31,9 @@ namespace Galdelin.Domain.Commands.Objects
             : base(issuedBy)
         { }
         /// <summary>
-        /// Message id is the Name, so objects with the same name share it; null if unset.
+        /// Message id is the CommandId, so each create gets its own id.
         /// </summary>
-        public override string MessageId => Name;
+        public override string MessageId => CommandId.ToString();
 
         /// <summary>
         /// Routed by CommandId, so each create gets its own route.
