@@ -26,9 +26,9 @@ namespace Galdelin.Domain.Commands.Objects
         }
 
         /// <summary>
-        /// Message id is the object's UniqueId, so two exits for one object share it.
+        /// Message id is the CommandId, so each exit of an object has its own id.
         /// </summary>
-        public override string MessageId => UniqueId.ToString();
+        public override string MessageId => CommandId.ToString();
 
         public override string RoutingKey => UniqueId.ToString();
     }
