@@ -61,4 +61,21 @@ public class MessageHistoryTests
         Assert.Contains("[toast] Web API Response Code: Conflict", phone.Screen);
         Assert.Empty(phone.Stored.Commands);
     }
+
+    [Fact]
+    public async Task Coming_back_from_the_history_shows_the_unit_s_details_once()
+    {
+        await using var phone = await Phone.StartAsync();
+        var info = await Walk.ToInstalledUnit(phone, "GC9001");
+        await phone.Until(() => info.DeviceMetadata.Count > 0, "details shown");
+        var (rows, page) = (info.DeviceMetadata.Count, phone.Page);
+        await phone.Tap(info.MessageHistoryCommand);
+        var history = (MessageHistoryViewModel)(await phone.WaitForPage<MessageHistoryPage>()).BindingContext;
+
+        await phone.Tap(history.NavigateBackCommand);
+        await phone.Until(() => phone.Page == page, "device information shown again");
+        await Task.Delay(500);
+
+        Assert.Equal(rows, info.DeviceMetadata.Count);
+    }
 }
