@@ -6,6 +6,6 @@ namespace Galdelin.NewProofing
         /// Async event-handler shape: subscribers return a Task so the raiser can await them; the
         /// payload type is contravariant, so a handler for a base type can be used.
         /// </summary>
-        public delegate Task WhiteLabelHandler<in Bool>(object sender, Bool e);
+        public delegate Task WhiteLabelHandler<in TEventArgs>(object sender, TEventArgs e);
     }
 }

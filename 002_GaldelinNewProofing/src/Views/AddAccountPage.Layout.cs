@@ -413,7 +413,7 @@ public partial class AddAccountPage : ContentPage
             return;
         }
 
-        if (!pickerWhiteLabels.IsVisible) wd(false);
+        if (!pickerWhiteLabels.IsVisible) ShowWhiteLabelPicker(false);
         else
         {
             await ((AddAccountViewModel)BindingContext).Continue();

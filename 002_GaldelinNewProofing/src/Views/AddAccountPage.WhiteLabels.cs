@@ -3,7 +3,7 @@ namespace Galdelin.NewProofing.Views;
 
 public partial class AddAccountPage : ContentPage
 {
-    private void wd(bool isEmpty)
+    private void ShowWhiteLabelPicker(bool isEmpty)
     {
         if (!isEmpty)
         {

@@ -5,7 +5,7 @@ namespace Galdelin.NewProofing.Views;
 
 public partial class ModuleTestPage : ContentPage
 {
-	private sealed partial class cy
+	private sealed partial class TranslationRowTemplate
 	{
 		internal object LoadDataTemplate() {
 		Label titleLabel = new Label ();
