@@ -62,19 +62,19 @@ class InstallApp
                 }
                 IdentityAttr.Value += "." + md5;
 
-                // Add forpackageQuery capability
+                // Add packageQuery capability
                 // http://stackoverflow.com/questions/8538135/how-to-add-or-modify-nodes-in-xmldocument
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.LoadXml("<rescap:Capability xmlns:rescap=\"http://schemas.microsoft.com/appx/manifest/foundation/windows10/restrictedcapabilities\" Name=\"packageQuery\"/>");
 
-                XmlNode references = appxManifestXmlDoc.DocumentElement.SelectSingleNode("//*[local-name()='Capabilities']");
+                XmlNode capabilities = appxManifestXmlDoc.DocumentElement.SelectSingleNode("//*[local-name()='Capabilities']");
 
-                XmlNode newNode = references.OwnerDocument.ImportNode(xmldoc.DocumentElement, true);
+                XmlNode newNode = capabilities.OwnerDocument.ImportNode(xmldoc.DocumentElement, true);
 
                 // Inserts the capability as the first child of Capabilities.
                 if (existingCap == null)
                 {
-                    references.PrependChild(newNode);
+                    capabilities.PrependChild(newNode);
                 }
 
                 // Save manifest for multiple local users on same machine

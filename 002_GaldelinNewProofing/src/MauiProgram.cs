@@ -171,7 +171,7 @@ public static class MauiProgram
         }
     }
     /// <summary>
-    /// Configuration of the App Inisights
+    /// Configuration of Application Insights
     /// </summary>
     /// <param name="mauiAppBuilder"></param>
     /// <returns></returns>

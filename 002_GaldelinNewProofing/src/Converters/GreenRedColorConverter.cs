@@ -17,12 +17,12 @@ namespace Galdelin.NewProofing.Converters
                 return Colors.DarkRed;
             }
 
-            bool strValue;
+            bool isTrue;
             // TryParse ignores case and surrounding whitespace, so " TRUE " gives dark green;
             // "yes", "1" and "False" give dark red.
-            if (bool.TryParse((string)value, out strValue))
+            if (bool.TryParse((string)value, out isTrue))
             {
-                if (strValue)
+                if (isTrue)
                 {
                     return Colors.DarkGreen;
                 }

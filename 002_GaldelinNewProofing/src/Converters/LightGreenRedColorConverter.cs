@@ -29,12 +29,12 @@ namespace Galdelin.NewProofing.Converters
                 return Color.FromArgb("#FFEAEB");
             }
 
-            bool strValue;
+            bool isTrue;
             // TryParse ignores case, so "True" gives light green; unparsable text such as "yes"
             // gives light red.
-            if (bool.TryParse((string)value, out strValue))
+            if (bool.TryParse((string)value, out isTrue))
             {
-                if (strValue)
+                if (isTrue)
                 {
                     return Color.FromArgb("#EAFFE1");
                 }

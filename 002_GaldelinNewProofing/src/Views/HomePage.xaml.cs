@@ -21,10 +21,10 @@ public partial class HomePage : ContentPage
         }
 
         // The overlay clears only when this event fires.
-        App.RaiseWhenWhiteLabelLoaded += RaiseWhenWhiteLabelLoaded;
+        App.RaiseWhenWhiteLabelLoaded += OnWhiteLabelLoaded;
     }
 
-    async Task RaiseWhenWhiteLabelLoaded(object sender, bool e)
+    async Task OnWhiteLabelLoaded(object sender, bool e)
     {
         _viewModel.IsNextEnabled = true;
         _viewModel.IsBusy = false;

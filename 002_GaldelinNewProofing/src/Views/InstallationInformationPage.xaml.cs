@@ -52,8 +52,8 @@ public partial class InstallationInformationPage : ContentPage
             var count = 0;
             // Only non-deleted fields that are not data points and not marked InstallationOnly get
             // an input; the order of this list fixes the Entry/Error numbering.
-            var List = StateHelper.SelectedDeviceType!.Fields.Where(f => !f.IsDeleted && f.IsDataPoint != true && f.InstallationApp != EFieldVisibilityType.INSTALLATION_ONLY).ToList();
-            foreach (var field in List)
+            var fields = StateHelper.SelectedDeviceType!.Fields.Where(f => !f.IsDeleted && f.IsDataPoint != true && f.InstallationApp != EFieldVisibilityType.INSTALLATION_ONLY).ToList();
+            foreach (var field in fields)
             {
                 var label = new Label
                 {
@@ -91,7 +91,7 @@ public partial class InstallationInformationPage : ContentPage
 
                 borderlessEntry = new BorderlessEntry
                 {
-                    ReturnType = List.IndexOf(field) == List.Count - 1 ? ReturnType.Done : ReturnType.Next,
+                    ReturnType = fields.IndexOf(field) == fields.Count - 1 ? ReturnType.Done : ReturnType.Next,
                     StyleId = $"Entry{count}",
                     Placeholder = "Enter the " + field.Label
 
