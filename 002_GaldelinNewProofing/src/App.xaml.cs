@@ -166,7 +166,7 @@ public partial class App : Application
                     // Only Primary, Primary400 and PrimaryBrush come from the response's colours;
                     // Tertiary and Quaternary stay fixed whatever the organisation. Secondary is
                     // stored as the response value itself rather than parsed into a Color.
-                    var colorResources = new ResourceDictionary
+                    dict = new ResourceDictionary
                     {
                         { "Primary", Color.FromHex(response.PrimaryColor!) },
                         { "Primary400", Color.FromHex(response.HighlightColor!) },
@@ -178,7 +178,6 @@ public partial class App : Application
                         { "RoundBGImage", "selectcustomer.png" },
                         { "PrimaryBrush", new SolidColorBrush(Color.FromHex(response.PrimaryColor!)) }
                     };
-                    dict = colorResources;
                 }
             }
         }

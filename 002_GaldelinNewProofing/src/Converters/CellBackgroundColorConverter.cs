@@ -20,8 +20,7 @@ namespace Galdelin.NewProofing.Converters
             }
             var dict = Application.Current.Resources.MergedDictionaries.FirstOrDefault();
             // With "as", an entry that is not a Color yields null instead of a colour.
-            var primaryColor = dict["Primary"] as Color;
-            return primaryColor;
+            return dict["Primary"] as Color;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

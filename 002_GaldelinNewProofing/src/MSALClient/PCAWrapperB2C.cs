@@ -49,10 +49,9 @@ namespace Galdelin.NewProofing.MSALClient
             // none, null is passed below and MSAL throws MsalUiRequiredException, which the caller
             // must handle by signing in interactively.
             var accounts = await PCA.GetAccountsAsync(B2CConstants.PolicySignUpSignIn).ConfigureAwait(false);
-            AuthenticationResult authResult = await PCA.AcquireTokenSilent(scopes, accounts.FirstOrDefault())
+            return await PCA.AcquireTokenSilent(scopes, accounts.FirstOrDefault())
                 .WithB2CAuthority(AuthoritySignInSignUp)
                 .ExecuteAsync().ConfigureAwait(false);
-            return authResult;
         }
 
 
@@ -60,16 +59,12 @@ namespace Galdelin.NewProofing.MSALClient
             
         {
 
-            var uiOptions = new SystemWebViewOptions();
-
             // PlatformConfig.Instance.ParentWindow must be set first. The embedded web view keeps
             // sign-in inside the app instead of the system browser.
-            AuthenticationResult authResult1 = await PCA.AcquireTokenInteractive(B2CConstants.Scopes)
+            return await PCA.AcquireTokenInteractive(B2CConstants.Scopes)
                  .WithParentActivityOrWindow(PlatformConfig.Instance.ParentWindow)
                  .WithUseEmbeddedWebView(true)
                 .ExecuteAsync().ConfigureAwait(false);
-
-            return authResult1;
         }
 
 

@@ -9,8 +9,7 @@ public partial class InstallationPage : ContentPage
 
     public InstallationPage(InstallaitonsViewModel viewModel)
     {
-        _viewModel = viewModel;
-        BindingContext = viewModel = _viewModel;
+        BindingContext = _viewModel = viewModel;
 
         // InitializeComponent must run before the subscriptions below, because their handlers use
         // LottieStack.

@@ -49,7 +49,6 @@ public partial class ObjectInformationPage : ContentPage
 
             int index = 0;
             BorderlessEntry previousEntry = null;
-            BorderlessEntry currentEntry = null;
 
             foreach (var item in StateHelper.SelectObjectTypesModel.Fields)
             {
@@ -90,17 +89,16 @@ public partial class ObjectInformationPage : ContentPage
 
                 var entry = new BorderlessEntry();
                 {
-                    currentEntry = entry;
                     // Chains each entry to the next so pressing the keyboard action moves focus
                     // forward; the first entry has no predecessor to link from.
                     if (previousEntry == null)
                         {
-                            previousEntry = currentEntry;
+                            previousEntry = entry;
                         }
                         else
                         {
-                            CommunityToolkit.Maui.Behaviors.SetFocusOnEntryCompletedBehavior.SetNextElement(previousEntry, currentEntry);
-                            previousEntry = currentEntry;
+                            CommunityToolkit.Maui.Behaviors.SetFocusOnEntryCompletedBehavior.SetNextElement(previousEntry, entry);
+                            previousEntry = entry;
                         }
 
                     // IndexOf returns the first match, so a field instance listed twice would only
@@ -206,7 +204,6 @@ public partial class ObjectInformationPage : ContentPage
                 // validation toggles the visible control.
                 if (!_viewModel.DynamicErrorLabelList.Any(x => x.StyleId == $"Error{index}"))
                 {
-                    string error = item.Label + " Required";
                     if (requiredFieldErrorData.Text == $" {item.Label} Required")
                     {
                         _viewModel.DynamicErrorLabelList.Add(requiredFieldErrorData);

@@ -34,15 +34,15 @@ public partial class SelectCustomerPage : ContentPage
             {
                 _viewModel.AccountListName.FirstOrDefault(x => x.AccountName == LastSelected.AccountName).isSelected = false;
             }
-            var SelectedAccount = e.SelectedItem as AccountListModel;
-            LastSelected = SelectedAccount;
+            var selectedItem = e.SelectedItem as AccountListModel;
+            LastSelected = selectedItem;
             // The selection maps back to the full server record by name; with duplicate names, the
             // first matching record wins.
             _viewModel.SelectedAccount = _viewModel.AccountModelList
-          .Where(x => x.Name == SelectedAccount.AccountName)
+          .Where(x => x.Name == selectedItem.AccountName)
           .FirstOrDefault();
             _viewModel.AccountListName
-          .FirstOrDefault(x => x.AccountName == SelectedAccount.AccountName).isSelected = true;
+          .FirstOrDefault(x => x.AccountName == selectedItem.AccountName).isSelected = true;
             // Clearing ItemsSource before reassigning it makes the ComboBox rebind to the same
             // collection, so the isSelected flags changed above are read again.
             combobox.ItemsSource = null;
@@ -139,7 +139,7 @@ public partial class SelectCustomerPage : ContentPage
     {
         _viewModel.HasOpenDropDown = false;
         _viewModel.HasClearSelection = false;
-        layout.TranslateTo(0, (double)0, 50);
+        layout.TranslateTo(0, 0, 50);
     }
 
     private async void combobox_Scroll(object sender, EventArgs e)
@@ -156,9 +156,9 @@ public partial class SelectCustomerPage : ContentPage
         // The page shifts up while the dropdown is open, 150 on iOS and 250 elsewhere, and
         // combobox_Close moves it back to 0.
         if (DeviceInfo.Platform == DevicePlatform.iOS)
-            await layout.TranslateTo(0, (double)-150, 50);
+            await layout.TranslateTo(0, -150, 50);
         else
-            await layout.TranslateTo(0, (double)-250, 50);
+            await layout.TranslateTo(0, -250, 50);
 
     }
     protected override void OnAppearing()

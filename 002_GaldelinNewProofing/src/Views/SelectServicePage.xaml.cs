@@ -195,8 +195,7 @@ public partial class SelectServicePage : ContentPage
     private void Entry_TextChanged(object sender, TextChangedEventArgs e)
     {
         var entry = sender as BorderlessEntry;
-        var Text = entry.Text;
-        (_viewModel.DynamicEntryList.FirstOrDefault(x => x.StyleId == entry.StyleId) as BorderlessEntry).Text = Text;
+        (_viewModel.DynamicEntryList.FirstOrDefault(x => x.StyleId == entry.StyleId) as BorderlessEntry).Text = entry.Text;
 
     }
 

@@ -42,7 +42,7 @@ public class MainActivity : MauiAppCompatActivity
         var bluetoothPermissions = new List<string>();
         if ((int)Android.OS.Build.VERSION.SdkInt > 30 &&
                 ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothAdvertise) !=
-                (Permission)Android.Content.PM.Permission.Granted)
+                Permission.Granted)
         {
             bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothAdvertise);
 
@@ -50,7 +50,7 @@ public class MainActivity : MauiAppCompatActivity
 
         if ((int)Android.OS.Build.VERSION.SdkInt > 30 &&
             ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothScan) !=
-            (Permission)Android.Content.PM.Permission.Granted)
+            Permission.Granted)
         {
             bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothScan);
 
@@ -58,7 +58,7 @@ public class MainActivity : MauiAppCompatActivity
 
         if ((int)Android.OS.Build.VERSION.SdkInt > 30 &&
             ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.BluetoothConnect) !=
-            (Permission)Android.Content.PM.Permission.Granted)
+            Permission.Granted)
         {
             bluetoothPermissions.Add(Android.Manifest.Permission.BluetoothConnect);
         }
@@ -72,7 +72,7 @@ public class MainActivity : MauiAppCompatActivity
         // At API 30 and below only the legacy Bluetooth permission applies.
         if ((int)Android.OS.Build.VERSION.SdkInt <= 30 &&
           ContextCompat.CheckSelfPermission(this, Android.Manifest.Permission.Bluetooth) !=
-          (Permission)Android.Content.PM.Permission.Granted)
+          Permission.Granted)
         {
             ActivityCompat.RequestPermissions(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity,
                 new string[] { Android.Manifest.Permission.Bluetooth }, 102);

@@ -64,7 +64,6 @@ public class BeaconSerializer
         SerializationInternals.SerializeInt(s, data.Beacon.padding, 1);
         SerializationInternals.SerializeInt(s, data.Beacon.hops, 8);
         SerializationInternals.SerializeString(s, data.Beacon.message_integrity_code, 4);
-        var span = s.Buffer.ToArray().AsEnumerable().ToArray().AsSpan();
-        return span;
+        return s.Buffer.ToArray();
     }
 }

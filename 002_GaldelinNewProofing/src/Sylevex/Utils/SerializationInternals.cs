@@ -9,10 +9,10 @@ public class SerializationInternals
     /// Reads whole bytes starting at Index / 8, so it assumes the stream is byte-aligned; length
     /// counts bytes, not bits.
     /// </summary>
-    public static string DeserializeString(StreamInfo buffer, bool valid, byte length)
+    public static string DeserializeString(StreamInfo stream, bool valid, byte length)
     {
-        var value = ConvertByteArrayToHexString(buffer.Buffer.ToArray().AsSpan().Slice(buffer.Index / 8, length));
-        buffer.Index += length * 8;
+        var value = ConvertByteArrayToHexString(stream.Buffer.ToArray().AsSpan().Slice(stream.Index / 8, length));
+        stream.Index += length * 8;
         return value;
     }
     /// <summary>
@@ -40,7 +40,7 @@ public class SerializationInternals
                 if (offset > bitsToRead)
                 {
                  
-                    var bits1 = (int)stream.Buffer[index] & (int)255 >> offset - bitsToRead;
+                    var bits1 = (int)stream.Buffer[index] & 255 >> offset - bitsToRead;
                     result |= bits1 >> 8 - offset;
                     stream.Index += bitsToRead;
                     bitsToRead = 0;
@@ -87,7 +87,7 @@ public class SerializationInternals
                 stream.Buffer.Insert(index, (byte)0);
 
             UInt64 bitsToWrite;
-            if (offset > (byte)bits)
+            if (offset > bits)
             {
                 bitsToWrite = data & 255ul >> 8 - bits;
                 stream.Index += bits;
