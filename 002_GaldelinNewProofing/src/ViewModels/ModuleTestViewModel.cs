@@ -246,15 +246,15 @@ public class ModuleTestViewModel : ViewModelBase
             {
                 // Only steps of the current module are used. currentIndex counts within this
                 // filtered list, not within all steps.
-                List<InstallationTestStepResponse> data = Helpers.StateHelper.InstallationTestResponse.InstallationTestSteps
+                List<InstallationTestStepResponse> moduleSteps = Helpers.StateHelper.InstallationTestResponse.InstallationTestSteps
                     .Where(x => x.ModuleStep.ModuleId == Guid.Parse(SelectedModules[currentModule].ModuleUniqueId)).ToList();
                 // An index past the end of this module's steps wraps back to its first step.
-                if (currentIndex >= data.Count)
+                if (currentIndex >= moduleSteps.Count)
                 {
                     currentIndex = 0; 
                 }
 
-                CurrentStep = data.ToList()[currentIndex];
+                CurrentStep = moduleSteps[currentIndex];
 
                 GetStep();
             }
@@ -284,9 +284,7 @@ public class ModuleTestViewModel : ViewModelBase
                 return;
             }
 
-            Translation translation = null;
-
-            translation = SelectedTranslation.FirstOrDefault(x => x.TranslationKey == CurrentStep.ModuleStep.InstructionKey.ToString());
+            Translation translation = SelectedTranslation.FirstOrDefault(x => x.TranslationKey == CurrentStep.ModuleStep.InstructionKey.ToString());
             if (translation != null)
             {
                 Translation currentTranslation =
@@ -416,16 +414,16 @@ public class ModuleTestViewModel : ViewModelBase
 
     /// <summary>
     /// Moves to the next module only when no step of the current one is unsucceeded. The flag is
-    /// true when some step is still false or null, despite its name.
+    /// true when some step is still false or null.
     /// </summary>
     private void CheckModulePass()
     {
         try
         {
-            bool isEverythingPassed = Helpers.StateHelper.InstallationTestResponse.InstallationTestSteps
+            bool hasUnpassedStep = Helpers.StateHelper.InstallationTestResponse.InstallationTestSteps
                 .Any(x => x.ModuleStep.ModuleId == Guid.Parse(SelectedModules[currentModule].ModuleUniqueId) &&
                           (x.Succeeded == false || x.Succeeded == null));
-            if (!isEverythingPassed)
+            if (!hasUnpassedStep)
             {
                 if (SelectedModules.Count > currentModule + 1)
                 {
@@ -461,10 +459,10 @@ public class ModuleTestViewModel : ViewModelBase
         {
             foreach (var item in SelectedModules[currentModule].Steps)
             {
-                Translation s1 = SelectedTranslation.FirstOrDefault(x => x.TranslationKey == item.InstructionKey);
-                if (s1 != null)
+                Translation translation = SelectedTranslation.FirstOrDefault(x => x.TranslationKey == item.InstructionKey);
+                if (translation != null)
                 {
-                    CurrentTranslation.Add(s1);
+                    CurrentTranslation.Add(translation);
                 }
             }
         }
@@ -585,13 +583,13 @@ public class ModuleTestViewModel : ViewModelBase
     private void TestCompleted()
     {
         StopTimer();
-        Translation? s1 =
+        Translation? translation =
             CurrentTranslation.Where(x => x.TranslationKey == CurrentStep.ModuleStep.InstructionKey.ToString())
                 .FirstOrDefault();
-        if (s1 != null)
+        if (translation != null)
         {
-            s1.IsRunning = false;
-            s1.IsSuccessfull = true;
+            translation.IsRunning = false;
+            translation.IsSuccessfull = true;
         }
 
         CurrentStep.Succeeded = true;

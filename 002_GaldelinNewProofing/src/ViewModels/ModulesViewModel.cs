@@ -23,7 +23,7 @@ public partial class ModulesViewModel : ViewModelBase
     public readonly ILogger<ModulesViewModel> _logger;
     private InstallationTestResponse installTestResponse;
     private readonly IApiService _apiService;
-    private ObservableCollection<InstallationStep> _modulesModel;
+    private ObservableCollection<InstallationStep> _modulesList;
     private ModuleListModel _dynamicModules;
     /** Commands*/
     public Command OnAppearingCommand => new Command(async () => await OnAppearing());
@@ -126,15 +126,15 @@ public partial class ModulesViewModel : ViewModelBase
     {
         get
         {
-            return _modulesModel;
+            return _modulesList;
         }
         set
         {
-            _modulesModel = value;
+            _modulesList = value;
             RaisePropertyChangedEvent(nameof(ModulesList));
         }
     }
-    private List<Guid> _modulesModelList = new List<Guid>();
+    private List<Guid> _selectedModulesList = new List<Guid>();
     /// <summary>
     /// List of guids to hold all selected module items
     /// </summary>
@@ -142,11 +142,11 @@ public partial class ModulesViewModel : ViewModelBase
     {
         get
         {
-            return _modulesModelList;
+            return _selectedModulesList;
         }
         set
         {
-            _modulesModelList = value;
+            _selectedModulesList = value;
             RaisePropertyChangedEvent(nameof(SelectedModulesList));
         }
     }
@@ -274,22 +274,21 @@ public partial class ModulesViewModel : ViewModelBase
                 StateHelper.InstallationTestResponse = installTestResponse;
                 if (installTestResponse != null)
                 {
-                    var currentInstallationTestResponse = previousInstallationTestResponse;
-                    if (currentInstallationTestResponse?.InstallationTestSteps != null)
+                    if (previousInstallationTestResponse?.InstallationTestSteps != null)
                     {
                         foreach (var item in installTestResponse.InstallationTestSteps)
                         {
-                            var corruptedStep = currentInstallationTestResponse.InstallationTestSteps.Where(x => x.ModuleStep.InstructionKey == item.ModuleStep.InstructionKey).FirstOrDefault();
-                            if (corruptedStep != null)
+                            var previousStep = previousInstallationTestResponse.InstallationTestSteps.Where(x => x.ModuleStep.InstructionKey == item.ModuleStep.InstructionKey).FirstOrDefault();
+                            if (previousStep != null)
                             {
                                 // Only a stored success is carried over to the new steps. A false
                                 // or missing result leaves the new step as the service returned
                                 // it.
-                                if (corruptedStep.Succeeded.HasValue)
+                                if (previousStep.Succeeded.HasValue)
                                 {
-                                    if (corruptedStep.Succeeded.Value)
+                                    if (previousStep.Succeeded.Value)
                                     {
-                                        item.Succeeded = corruptedStep.Succeeded;
+                                        item.Succeeded = previousStep.Succeeded;
                                     }
                                 }
                             }
@@ -338,7 +337,7 @@ public partial class ModulesViewModel : ViewModelBase
     {
         int counter = 0;
         bool haltIndexRecord = false;
-        List<InstallationStep> installationStep = new List<InstallationStep>();
+        List<InstallationStep> keptModules = new List<InstallationStep>();
         // Modules are matched by their exact display names. If one is not selected, its lookup is
         // null and none of its tests match. Every test then counts as "other", because a string
         // never equals null.
@@ -410,11 +409,11 @@ public partial class ModulesViewModel : ViewModelBase
             if (moduleGroup.Any(m => m.Succeeded != true) && !haltIndexRecord)
             {
                 StateHelper.CurrentModule = counter;
-                var fiter = moduleGroup.ToList();
-                var indext = fiter.FirstOrDefault(step => step.Succeeded != true);
-                if (indext is not null)
+                var moduleSteps = moduleGroup.ToList();
+                var firstOpenStep = moduleSteps.FirstOrDefault(step => step.Succeeded != true);
+                if (firstOpenStep is not null)
                 {
-                    StateHelper.CurrentIndex = fiter.IndexOf(indext);
+                    StateHelper.CurrentIndex = moduleSteps.IndexOf(firstOpenStep);
                 }
 
                 haltIndexRecord = true;
@@ -425,12 +424,12 @@ public partial class ModulesViewModel : ViewModelBase
             var moduleFromList = SelectedModules.FirstOrDefault(m => Guid.Parse(m.ModuleUniqueId) == moduleGroup.Key);
             if (moduleFromList != null)
             {
-                installationStep.Add(moduleFromList);
+                keptModules.Add(moduleFromList);
                 counter++;
             }
         }
         SelectedModules.Clear();
-        installationStep.ForEach(i => SelectedModules.Add(i));
+        keptModules.ForEach(i => SelectedModules.Add(i));
     }
     #endregion
 
