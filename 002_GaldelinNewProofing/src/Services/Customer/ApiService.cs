@@ -166,8 +166,8 @@ public class ApiService : IApiService
 
         try
         {
-            var processes = await _requestProvider.GetAsync<ModuleListModel>(uri, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.GetAsync<ModuleListModel>(uri, idToken).ConfigureAwait(false);
+            return result;
         }
         catch(HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -183,8 +183,8 @@ public class ApiService : IApiService
 
         try
         {
-            var processes = await _requestProvider.GetAsync<SearchLicensePlateModel>(uri, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.GetAsync<SearchLicensePlateModel>(uri, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -200,8 +200,8 @@ public class ApiService : IApiService
         var uri = $"{StateHelper.BaseUrl}/{AppConstants.Installations}/{AppConstants.accounts}/{StateHelper.SaveInstallation.AccountId}";
         try
         {
-            var processes = await _requestProvider.PostAsync<InstallationResponse>(uri, input, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.PostAsync<InstallationResponse>(uri, input, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -227,8 +227,8 @@ public class ApiService : IApiService
         {
             // The result is the boolean from the PATCH call; a 404 also gives false, so false
             // cannot tell "not found" from a refused update.
-            var processes = await _requestProvider.PatchAsync(uri, input, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.PatchAsync(uri, input, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -248,8 +248,8 @@ public class ApiService : IApiService
 
         try
         {
-            var processes = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -269,8 +269,8 @@ public class ApiService : IApiService
 
         try
         {
-            var processes = await _requestProvider.PostAsync<DeviceModel>(uri, input, idToken).ConfigureAwait(false);
-            return processes;
+            var result = await _requestProvider.PostAsync<DeviceModel>(uri, input, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -468,8 +468,8 @@ public class ApiService : IApiService
 
 		try
 		{
-			var processes = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
-			return processes;
+			var result = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
+			return result;
 		}
 		catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
 		{
@@ -488,8 +488,8 @@ public class ApiService : IApiService
 
 		try
 		{
-			var processes = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
-			return processes;
+			var result = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
+			return result;
 		}
 		catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
 		{
@@ -508,8 +508,8 @@ public class ApiService : IApiService
 
 		try
 		{
-			var processes = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
-			return processes;
+			var result = await _requestProvider.PostAsync(uri, input, idToken).ConfigureAwait(false);
+			return result;
 		}
 		catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
 		{
@@ -551,8 +551,8 @@ public class ApiService : IApiService
 
         try
         {
-            var modules = await _requestProvider.PostAsync<InstallationTestResponse>(uri, request,idToken).ConfigureAwait(false);
-            return modules;
+            var result = await _requestProvider.PostAsync<InstallationTestResponse>(uri, request,idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -571,8 +571,8 @@ public class ApiService : IApiService
 
         try
         {
-            var modules = await _requestProvider.GetAsync<InstallationTestResponseWithTranslations>(uri,idToken).ConfigureAwait(false);
-            return modules;
+            var result = await _requestProvider.GetAsync<InstallationTestResponseWithTranslations>(uri,idToken).ConfigureAwait(false);
+            return result;
         }
         catch(HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -591,8 +591,8 @@ public class ApiService : IApiService
 
         try
         {
-            var modules = await _requestProvider.PostAsync<InstallationStepProgressInfo>(uri, request, idToken).ConfigureAwait(false);
-            return modules;
+            var result = await _requestProvider.PostAsync<InstallationStepProgressInfo>(uri, request, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -607,8 +607,8 @@ public class ApiService : IApiService
 
         try
         {
-            var modules = await _requestProvider.GetAsync<InstallationStepInfo>(uri, idToken).ConfigureAwait(false);
-            return modules;
+            var result = await _requestProvider.GetAsync<InstallationStepInfo>(uri, idToken).ConfigureAwait(false);
+            return result;
         }
         catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
         {
@@ -680,8 +680,8 @@ public class ApiService : IApiService
 		{
             // Has no ConfigureAwait(false), unlike the other calls, so after the await it
             // continues on the captured context.
-            var processes = await _requestProvider.PostAsync(uri, input, idToken);
-            return processes;
+            var result = await _requestProvider.PostAsync(uri, input, idToken);
+            return result;
         }
 		catch (HttpRequestExceptionEx exHttp) when (exHttp.HttpCode == HttpStatusCode.NotFound)
 		{
