@@ -11,7 +11,7 @@ public class AccountEntryViewModel : ViewModelBase
 {
     private readonly IApiService _apiService;
     private string _newInput;
-    private bool _hasResult;
+    private bool _noResultMessage;
     /// <summary>
     /// A new Command is built on every read of this property.
     /// </summary>
@@ -89,10 +89,10 @@ public class AccountEntryViewModel : ViewModelBase
     }
     public bool NoResultMessage
     {
-        get => _hasResult;
+        get => _noResultMessage;
         set
         {
-            _hasResult = value;
+            _noResultMessage = value;
             RaisePropertyChangedEvent(nameof(NoResultMessage));
         }
     }

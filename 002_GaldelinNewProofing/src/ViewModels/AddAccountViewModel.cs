@@ -22,7 +22,7 @@ namespace Galdelin.NewProofing.ViewModels
         private const string noneSelectedText = "none";
         private string completePhoneNumber;
         private readonly IApiService _apiService;
-        private List<AccountListModel> _accountListName;
+        private List<AccountListModel> _whiteLabelList;
         private AccountListModel _SelectedWhiteLabel;
         
         public delegate void WhiteLabelsEmpty(bool isEmpty);
@@ -36,10 +36,10 @@ namespace Galdelin.NewProofing.ViewModels
 
         public List<AccountListModel> WhiteLabelList
         {
-            get => _accountListName;
+            get => _whiteLabelList;
             set
             {
-                _accountListName = value;
+                _whiteLabelList = value;
                 RaisePropertyChangedEvent("WhiteLabelList");
             }
         }

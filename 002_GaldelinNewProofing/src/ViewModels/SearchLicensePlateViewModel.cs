@@ -34,7 +34,7 @@ public class SearchLicensePlateViewModel : ViewModelBase
     private SearchLicensePlateModel _searchResults = new();
     private ObservableCollection<SearchLicensePlateModel> _searchResultsList = new();
     private string _newInput;
-    private bool _hasResult;
+    private bool _hasNoResult;
 
     public void OnAppearing()
     {
@@ -144,15 +144,12 @@ public class SearchLicensePlateViewModel : ViewModelBase
             RaisePropertyChangedEvent(nameof(NewInput));
         }
     }
-    /// <summary>
-    /// The backing field is named _hasResult, but it stores the no-result flag.
-    /// </summary>
     public bool HasNoResult
     {
-        get => _hasResult;
+        get => _hasNoResult;
         set
         {
-            _hasResult = value;
+            _hasNoResult = value;
             RaisePropertyChangedEvent(nameof(HasNoResult));
         }
     }

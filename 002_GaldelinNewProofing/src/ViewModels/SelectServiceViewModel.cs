@@ -108,12 +108,12 @@ public partial class SelectServiceViewModel : ViewModelBase
             {
                 // True means some error label is visible; the dictionary maps field UniqueId to
                 // the value entered.
-                var t = HasValidationErrors(out var listJson);
-                if (!t)
+                var hasErrors = HasValidationErrors(out var fieldValues);
+                if (!hasErrors)
                 {
                     // The answers are stored as a single JSON object string, for example
                     // {"<fieldId>":"123"}.
-                    StateHelper.SaveInstallation.ServiceInformation = JsonSerializer.Serialize(listJson);
+                    StateHelper.SaveInstallation.ServiceInformation = JsonSerializer.Serialize(fieldValues);
                     StateHelper.SaveInstallation.CurrentStep = "SelectServicePage";
                     StateHelper.SaveInstallation.ServiceId = SelectedService?.UniqueId;
                     await _apiService.SaveInstallation(StateHelper.IdToken, StateHelper.SaveInstallation);
@@ -142,33 +142,32 @@ public partial class SelectServiceViewModel : ViewModelBase
         int j = 0;
         foreach (var item in DynamicEntryList)
         {
-            var tt = item.StyleId;
             int i = ++j;
             if (item.StyleId == $"Entry{i}")
             {
-                var a = (Entry)item;
-                var b = a.Text;
-                keyValuePairs.Add(StateHelper.SelectServiceModel!.Fields[i - 1].UniqueId.ToString(), b);
+                var entry = (Entry)item;
+                var text = entry.Text;
+                keyValuePairs.Add(StateHelper.SelectServiceModel!.Fields[i - 1].UniqueId.ToString(), text);
                 if (DynamicErrorLabelList.Any(x=>x.StyleId == $"Error{i}"))
                 {
-                    var l = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{i}");
+                    var errorLabel = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{i}");
                     // An empty or null entry shows its error label; this is how required fields
                     // are checked.
-                    l!.IsVisible = a.Text == null || a.Text == "";
+                    errorLabel!.IsVisible = entry.Text == null || entry.Text == "";
                 }
             }
             if (item.StyleId == $"Border{i}")
             {
-                var a = (Border)item;
-                var a1 = (Picker)a.Content;
+                var border = (Border)item;
+                var picker = (Picker)border.Content;
                 // The picker is assumed to be the direct Content of its Border, and the cast
                 // throws for any other layout.
-                var b = a1.SelectedItem == null || a1.SelectedItem.ToString() == noneSelectedText ? "" : a1.SelectedItem.ToString();
-                keyValuePairs.Add(StateHelper.SelectServiceModel!.Fields[i - 1].UniqueId.ToString(), b);
+                var selectedValue = picker.SelectedItem == null || picker.SelectedItem.ToString() == noneSelectedText ? "" : picker.SelectedItem.ToString();
+                keyValuePairs.Add(StateHelper.SelectServiceModel!.Fields[i - 1].UniqueId.ToString(), selectedValue);
                 if (DynamicErrorLabelList.Any(x => x.StyleId == $"Error{i}"))
                 {
-                    var cb = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{i}");
-                    cb!.IsVisible = b == null || b == "";
+                    var errorLabel = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{i}");
+                    errorLabel!.IsVisible = selectedValue == null || selectedValue == "";
                 }
             }
         }
@@ -182,8 +181,8 @@ public partial class SelectServiceViewModel : ViewModelBase
     {
         // Only enables Next. When there are errors it leaves IsNextEnabled as it is and does not
         // disable it.
-        var t = HasValidationErrors(out _);
-        if (!t)
+        var hasErrors = HasValidationErrors(out _);
+        if (!hasErrors)
         {
             IsNextEnabled = true;
         }
@@ -223,8 +222,7 @@ public partial class SelectServiceViewModel : ViewModelBase
     }
     bool AreFieldsValid()
     {
-        bool isPsnumber = Psnumber.Validate();
-        return isPsnumber;
+        return Psnumber.Validate();
     }
 
     /// <summary>
