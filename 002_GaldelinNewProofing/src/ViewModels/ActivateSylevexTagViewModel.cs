@@ -63,7 +63,7 @@ namespace Galdelin.NewProofing.ViewModels
 
         public string SelectedDeviceTypeName
         {
-            get { return (StateHelper.SelectedDeviceType as SimplifiedDeviceTypeResponse)?.Name; }
+            get { return StateHelper.SelectedDeviceType?.Name; }
         }
 
         public string ScanHeading
@@ -189,8 +189,8 @@ namespace Galdelin.NewProofing.ViewModels
                 if (numberOftimesAppeared == 0) { _beaconService.TurnOnBlueTooth(); numberOftimesAppeared++; }
 
                 IsNextEnabled = true;
-                Title = "Scan " + (StateHelper.SelectedDeviceType as SimplifiedDeviceTypeResponse)?.Name + Translator.Translate("TagToActivate");
-                ScanHeading = "Scan " + (StateHelper.SelectedDeviceType as SimplifiedDeviceTypeResponse)?.Name + Translator.Translate("TagOnceMoreToActivateTheTag");
+                Title = "Scan " + StateHelper.SelectedDeviceType?.Name + Translator.Translate("TagToActivate");
+                ScanHeading = "Scan " + StateHelper.SelectedDeviceType?.Name + Translator.Translate("TagOnceMoreToActivateTheTag");
                 IsBusy = false;
                 IsNextBusy = false;
 

@@ -223,12 +223,12 @@ public class DeviceInformationViewModel : ViewModelBase
             IsReplaceEnabled = false;
             try
             {
-                var reponse = await CreateInstallation(EInstallationType.REPLACEMENT,
+                var response = await CreateInstallation(EInstallationType.REPLACEMENT,
                     StateHelper.SaveInstallation.DeviceId, StateHelper.InstallationId);
-                if (reponse != null)
+                if (response != null)
                 {
-                    StateHelper.InstallationId = reponse.UniqueId;
-                    StateHelper.SaveInstallation.UniqueId = reponse.UniqueId;
+                    StateHelper.InstallationId = response.UniqueId;
+                    StateHelper.SaveInstallation.UniqueId = response.UniqueId;
                     StateHelper.SaveInstallation.InstallationType = EInstallationType.REPLACEMENT;
                     StateHelper.InstallationType = InstallationType.Replace;
 
@@ -248,7 +248,7 @@ public class DeviceInformationViewModel : ViewModelBase
                     // is taken from the installation response.
                     if (StateHelper.SelectedAccount == null)
                     {
-                        StateHelper.SelectedAccount = reponse.Account.MapToBasicInfoResponse();
+                        StateHelper.SelectedAccount = response.Account.MapToBasicInfoResponse();
                     }
 
                     IsBusy = false;
@@ -508,7 +508,7 @@ public class DeviceInformationViewModel : ViewModelBase
 
 
 
-    private async Task<InstallationResponse> CreateInstallation(EInstallationType enums,
+    private async Task<InstallationResponse> CreateInstallation(EInstallationType installationType,
         Guid? previousDeviceID = default, Guid? previousInstallationId = default)
     {
         var response = await _apiService.StartInstallation(
@@ -517,8 +517,8 @@ public class DeviceInformationViewModel : ViewModelBase
             {
                 Name = $"{StateHelper.UserData.FirstName} {StateHelper.UserData.LastName}",
                 UserId = StateHelper.UserData.UniqueId,
-                InstallationType = enums,
-                DeviceId = enums == EInstallationType.MOVE || enums == EInstallationType.REPLACEMENT
+                InstallationType = installationType,
+                DeviceId = installationType == EInstallationType.MOVE || installationType == EInstallationType.REPLACEMENT
                     ? null
                     : previousDeviceID ?? StateHelper.SaveInstallation.DeviceId,
                 PreviousDeviceId = previousDeviceID,

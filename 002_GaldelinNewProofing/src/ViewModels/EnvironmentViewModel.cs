@@ -93,8 +93,8 @@ namespace Galdelin.NewProofing.ViewModels
                     // before anything is signed out or changed.
                     if (SelectedEnvironment == "Development")
                     {
-                        bool _result = await _popupService.ShowResultPopup(new Views.PopUps.EnvironmentPopUp() as Views.PopUps.EnvironmentPopUp);
-                        if (!_result)
+                        bool confirmed = await _popupService.ShowResultPopup(new Views.PopUps.EnvironmentPopUp());
+                        if (!confirmed)
                         {
                             Console.WriteLine("Complete the ShowResultPopup false");
                             return;

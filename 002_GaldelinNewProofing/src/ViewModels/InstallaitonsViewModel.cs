@@ -180,7 +180,7 @@ namespace Galdelin.NewProofing.ViewModels
 
                                 var serviceTypeFields = new List<Domain.Responses.Fields.FieldResponse>();
 
-                                var deviceblockTypeFields = new List<Domain.Responses.Fields.FieldResponse>();
+                                var deviceTypeFields = new List<Domain.Responses.Fields.FieldResponse>();
                                 foreach (var info in result.InstallationInformation)
                                 {
                                     if (info.InformationType == Domain.Enums.EInstallationInfoType.OBJECT)
@@ -211,7 +211,7 @@ namespace Galdelin.NewProofing.ViewModels
                                         deviceTypeField.Label = info.FieldLabel;
                                         deviceTypeField.UniqueId = info.FieldUniqueId;
                                         deviceTypeInfo.Add(info.FieldUniqueId.ToString(), info.Value);
-                                        deviceblockTypeFields.Add(deviceTypeField);
+                                        deviceTypeFields.Add(deviceTypeField);
                                     }
 
 
@@ -223,7 +223,7 @@ namespace Galdelin.NewProofing.ViewModels
                                 // indexes entries by that order.
                                 StateHelper.SelectObjectTypesModel.Fields = objectTypeFields;
                                 StateHelper.SelectServiceModel.Fields = serviceTypeFields;
-                                StateHelper.SelectedDeviceType.Fields = deviceblockTypeFields;
+                                StateHelper.SelectedDeviceType.Fields = deviceTypeFields;
 
 
                                 StateHelper.SaveInstallation.ObjectInformation = objectTypeInfo;
@@ -246,14 +246,14 @@ namespace Galdelin.NewProofing.ViewModels
                             {
                                 // Only the first page of 50 accounts is loaded; accounts beyond it
                                 // are not in the cached list.
-                                var by = new Domain.Data.Filter.SearchParams
+                                var searchParams = new Domain.Data.Filter.SearchParams
                                 {
                                     Where = new List<Domain.Data.Filter.WhereClause>() { new Domain.Data.Filter.WhereClause() { Field = "Name" } },
                                     Page = 1,
                                     ItemsPerPage = 50
 
                                 };
-                                var res = await _apiService.SearchAccounts(StateHelper.IdToken, by);
+                                var res = await _apiService.SearchAccounts(StateHelper.IdToken, searchParams);
                                 if (res != null)
                                 {
                                     // With no rows the list stays null, so the next resume

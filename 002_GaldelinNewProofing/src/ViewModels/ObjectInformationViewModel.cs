@@ -97,12 +97,12 @@ public partial class ObjectInformationViewModel(INavigationService navigationSer
                 keyValuePairs.Add(StateHelper.SelectObjectTypesModel.Fields[iterator - 1].UniqueId.ToString(), entry.Text);
                 if (DynamicErrorLabelList.Any(x => x.StyleId == $"Error{iterator}"))
                 {
-                    var errorEntryNumber = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{iterator}");
+                    var errorLabel = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{iterator}");
                 
                     // An error label is shown only for null or empty text. Whitespace counts as
                     // filled in. Every matching label is re-evaluated on each call, so earlier
                     // errors clear.
-                    errorEntryNumber.IsVisible = entry.Text is null or "";
+                    errorLabel.IsVisible = entry.Text is null or "";
                 }
             }
         }

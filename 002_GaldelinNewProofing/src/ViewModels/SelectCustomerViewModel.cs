@@ -67,8 +67,8 @@ public class SelectCustomerViewModel : ViewModelBase
 
             // The backend installation has to exist before it is saved; when creation reports
             // false, nothing is saved and the page stays put.
-            var t = await InstallationHelper.CreateInstallation(_apiService);
-            if (t)
+            var created = await InstallationHelper.CreateInstallation(_apiService);
+            if (created)
             {
                 await InstallationHelper.SaveInstallation(_apiService, "SelectCustomerPage");
 

@@ -86,11 +86,9 @@ public class SelectDeviceTypeViewModel : ViewModelBase
             CanNavigate = false;
             if (sender != null)
             {
-                ListView field = (ListView)sender;
-                var ss = field.SelectedItem;
-                var media = ss as DeviceTypeResponse;
-                StateHelper.SelectedDeviceType = media;
-                StateHelper.SaveInstallation.DeviceTypeId = media.UniqueId;
+                var deviceType = ((ListView)sender).SelectedItem as DeviceTypeResponse;
+                StateHelper.SelectedDeviceType = deviceType;
+                StateHelper.SaveInstallation.DeviceTypeId = deviceType.UniqueId;
                 StateHelper.SaveInstallation.CurrentStep = "SelectDeviceTypePage";
 
                 // The save is started before navigating and awaited afterwards, so the page change
@@ -98,7 +96,7 @@ public class SelectDeviceTypeViewModel : ViewModelBase
                 var saveTask = _apiService.SaveInstallation(StateHelper.IdToken, StateHelper.SaveInstallation);
 
                 // A SylevexTag device is scanned; every other type goes to the device search.
-                if (media.Type == EDeviceType.SYLEVEX_ST2)
+                if (deviceType.Type == EDeviceType.SYLEVEX_ST2)
                 {
                     await NavigationService.NavigateToAsync("ScanSylevexTagPage");
                 }
