@@ -16,8 +16,7 @@ public static class SecureStorageHelper
     }
     public static async Task<string> GetAsync(string key)
     {
-        string value = await SecureStorage.GetAsync(key);
-        return value;
+        return await SecureStorage.GetAsync(key);
     }
     public static bool Remove(string key) => SecureStorage.Remove(key);
     public static void ClearData()

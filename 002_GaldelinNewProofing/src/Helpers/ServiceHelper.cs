@@ -48,7 +48,7 @@ public static class ServiceHelper
 
     public static Border AddBorder(Entry _entry)
     {
-        var Border = new Border
+        return new Border
         {
             StrokeShape = new Microsoft.Maui.Controls.Shapes.RoundRectangle { CornerRadius = 4 },
             Stroke = Brush.LightGray,
@@ -57,7 +57,6 @@ public static class ServiceHelper
             Padding = new Thickness(3, 0, 5, 0),
             Content = _entry
         };
-        return Border;
     }
 
     /// <summary>

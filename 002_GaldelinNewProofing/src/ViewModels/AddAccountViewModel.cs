@@ -204,8 +204,7 @@ namespace Galdelin.NewProofing.ViewModels
                         
                         // Default account.
 
-                        var accountResponse = await this._apiService.GetAccountTemplate(StateHelper.IdToken);
-                        var defaultAccount = accountResponse;
+                        var defaultAccount = await this._apiService.GetAccountTemplate(StateHelper.IdToken);
 
                         if (defaultAccount != null)
                         {

@@ -422,8 +422,7 @@ public class DeviceInformationViewModel : ViewModelBase
             {
                 StateHelper.SaveInstallation.ObjectId = existingObject.UniqueId;
                 StateHelper.ObjectTypeList = await _apiService.GetObjects(StateHelper.IdToken);
-                var firstObjectType = StateHelper.ObjectTypeList?.FirstOrDefault(t => t.UniqueId == existingObject.ObjectType.UniqueId);
-                StateHelper.SelectObjectTypesModel = firstObjectType;
+                StateHelper.SelectObjectTypesModel = StateHelper.ObjectTypeList?.FirstOrDefault(t => t.UniqueId == existingObject.ObjectType.UniqueId);
                 
                 
             }

@@ -103,41 +103,35 @@ namespace Galdelin.NewProofing.ViewModels
                  || StateHelper.InstallationType == InstallationType.ReExamination
                  || StateHelper.InstallationType == InstallationType.Malfunction)
                 {
-                    bool _result = await _customerService.FinishInstallation(StateHelper.IdToken, new FinishInstallationRequest
+                    result = await _customerService.FinishInstallation(StateHelper.IdToken, new FinishInstallationRequest
                     {
                         Comments = Remarks,
                         UniqueId = StateHelper.InstallationId
                     });
-
-                    result = _result;
                 }
                 else if (StateHelper.InstallationType == InstallationType.Replace)
                 {
-                    bool _result = await _customerService.ReplaceInstallation(StateHelper.IdToken, new ReplaceDeviceRequest
+                    result = await _customerService.ReplaceInstallation(StateHelper.IdToken, new ReplaceDeviceRequest
                     {
                         Comments = Remarks,
                         UniqueId = StateHelper.InstallationId
                     });
-                    result = _result;
                 }
                 else if (StateHelper.InstallationType == InstallationType.Uninstall)
                 {
-                    bool _result = await _customerService.UninstallInstallation(StateHelper.IdToken, new UninstallDeviceRequest
+                    result = await _customerService.UninstallInstallation(StateHelper.IdToken, new UninstallDeviceRequest
                     {
                         Comments = Remarks,
                         UniqueId = StateHelper.InstallationId
                     });
-                    result = _result;
                 }
                 else if (StateHelper.InstallationType == InstallationType.Move)
                 {
-                    bool _result = await _customerService.MoveInstallation(StateHelper.IdToken, new MoveDeviceRequest
+                    result = await _customerService.MoveInstallation(StateHelper.IdToken, new MoveDeviceRequest
                     {
                         Comments = Remarks,
                         UniqueId = StateHelper.InstallationId
                     });
-
-                    result = _result;
                 }
 
                 // Next is turned back on before the popup so the user can retry after a failed

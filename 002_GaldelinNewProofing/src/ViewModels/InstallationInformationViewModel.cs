@@ -104,7 +104,6 @@ public class InstallationInformationViewModel : ViewModelBase
         var deviceTypeFields = StateHelper.SelectedDeviceType.Fields.Where(x => x.IsDataPoint == false || x.IsDataPoint == null).ToList();
         foreach (var control in this.DynamicEntryList)
         {
-            string key = control.StyleId;
             i++;
             // Entries are matched by position: the i-th entry must carry StyleId "Entry{i}", e.g.
             // the third entry is "Entry3" and maps to deviceTypeFields[2]. An entry out of
@@ -112,15 +111,13 @@ public class InstallationInformationViewModel : ViewModelBase
             // ArgumentOutOfRangeException.
             if (control.StyleId == $"Entry{i}")
             {
-                var entry = control;
-                var value = entry.Text;
-                keyValuePairs.Add(deviceTypeFields[i-1].UniqueId.ToString(), value);
+                keyValuePairs.Add(deviceTypeFields[i-1].UniqueId.ToString(), control.Text);
                 if (DynamicErrorLabelList.Any(x => x.StyleId == $"Error{i}"))
                 {
                     var errorLabel = DynamicErrorLabelList.FirstOrDefault(x => x.StyleId == $"Error{i}");
                     // A label shows when its entry is null or empty; whitespace-only text counts
                     // as filled.
-                    errorLabel.IsVisible = !(entry.Text != null && entry.Text !="");
+                    errorLabel.IsVisible = !(control.Text != null && control.Text !="");
                 }
 
             }
@@ -134,7 +131,7 @@ public class InstallationInformationViewModel : ViewModelBase
     /// </summary>
     public void SetContinueState()
     {
-        bool error = HasValidationErrors(out Dictionary<string, object> keyValuePairs);
+        bool error = HasValidationErrors(out _);
         if (!error)
         {
             IsNextEnabled = true;

@@ -118,7 +118,7 @@ namespace Galdelin.NewProofing.ViewModels
         /// <summary>
         /// Seconds between refreshes. It also sets where the on-screen countdown starts.
         /// </summary>
-        private readonly int defaultFrequencyOfTimer = 10;
+        private const int defaultFrequencyOfTimer = 10;
         public ObservableCollection<DeviceIndicatorsModel> HistoryItems { get; private set; } = new ObservableCollection<DeviceIndicatorsModel>();
 
         public MessageHistoryViewModel(
@@ -135,7 +135,7 @@ namespace Galdelin.NewProofing.ViewModels
         public Command OnAppearingCommand => new Command(async () => await OnAppearing());
         public Command OnDisAppearingCommand => new Command(() => OnDisAppearing());
         
-        int _countDownValue = 10;
+        int _countDownValue = defaultFrequencyOfTimer;
 
         public int CountDownValue
         {
@@ -357,10 +357,8 @@ namespace Galdelin.NewProofing.ViewModels
         {
             HasShowOptions = false;
 
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.ConnectDeviceToManufacturer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
-            success = result;
+            bool success = await _apiService.ConnectDeviceToManufacturer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
             if (success)
             {
                 SuccessText = "AutoCAN request successful!";
@@ -381,10 +379,8 @@ namespace Galdelin.NewProofing.ViewModels
         {
             HasShowOptions = false;
 
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.EnableImmobilizer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
-            success = result;
+            bool success = await _apiService.EnableImmobilizer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
             if (success)
             {
                 SuccessText = "Immobilizer enabled!";
@@ -404,10 +400,8 @@ namespace Galdelin.NewProofing.ViewModels
         {
             HasShowOptions = false;
 
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.DisableImmobilizer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
-            success = result;
+            bool success = await _apiService.DisableImmobilizer(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
             if (success)
             {
                 SuccessText = "Immobilizer disabled!";
@@ -427,10 +421,8 @@ namespace Galdelin.NewProofing.ViewModels
         {
             HasShowOptions = false;
 
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.SendResetGPSCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
-            success = result;
+            bool success = await _apiService.SendResetGPSCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
             if (success)
             {
                 SuccessText = "Resetting GPS successful!";
@@ -459,10 +451,8 @@ namespace Galdelin.NewProofing.ViewModels
 
         public async Task UploadPLFile(MultipartFormDataContent streamContent)
         {
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.SendPLFileToDeviceCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString(), streamContent);
-            success = result;
+            bool success = await _apiService.SendPLFileToDeviceCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString(), streamContent);
             if (success)
             {
                 SuccessText = "PL file sent successfully!";
@@ -483,10 +473,8 @@ namespace Galdelin.NewProofing.ViewModels
         {
             HasShowOptions = false;
 
-            bool success = false;
             IsBusy = true;
-            var result = await _apiService.SendResetDeviceCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
-            success = result;
+            bool success = await _apiService.SendResetDeviceCommand(StateHelper.IdToken, StateHelper.SaveInstallation.DeviceId.ToString());
             if (success)
             {
                 SuccessText = "Resetting GPS successful!";

@@ -115,7 +115,7 @@ public class ScanSylevexTagViewModel : ViewModelBase
             if (numberOftimesAppeared == 0)
             {
                 _beaconService.TurnOnBlueTooth();
-                numberOftimesAppeared = numberOftimesAppeared = numberOftimesAppeared + 1;
+                numberOftimesAppeared++;
             }
 
             IsNextEnabled = true;

@@ -344,7 +344,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
                 AddHeaderParameter(httpClient, header);
 
             var json = JsonSerializer.Serialize(data);
-            var content = new StringContent(JsonSerializer.Serialize(data));
+            var content = new StringContent(json);
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
 
             try
@@ -359,8 +359,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
 
                 if (await EnsureSuccessStatus(response, uri))
                 {
-                    var ret = response.IsSuccessStatusCode;
-                    return ret;
+                    return response.IsSuccessStatusCode;
 
                 }
 
@@ -820,9 +819,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
 
             var content = new StringContent(JsonSerializer.Serialize(data));
             content.Headers.ContentType = new MediaTypeHeaderValue("application/json");
-            var response = await httpClient.PostAsync(uri, content).ConfigureAwait(false);
-            var ret = response;
-            return ret;
+            return await httpClient.PostAsync(uri, content).ConfigureAwait(false);
         }
 
         /// <summary>
