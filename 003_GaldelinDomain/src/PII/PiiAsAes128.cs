@@ -51,10 +51,10 @@ public class PiiAsAes128 : IPiiEncoder
         aesAlg.IV = encryptedBytes.Take(ivlength).ToArray();
         using var decryptor = aesAlg.CreateDecryptor();
         // Decrypt the bytes             
-        var textBytes = encryptedBytes.Skip(ivlength).ToArray();
+        var cipherBytes = encryptedBytes.Skip(ivlength).ToArray();
         // Padding is removed here; a wrong key or altered ciphertext usually fails with a
         // CryptographicException rather than returning garbage.
-        var decryptedBytes = decryptor.TransformFinalBlock(textBytes, 0, textBytes.Length);
+        var decryptedBytes = decryptor.TransformFinalBlock(cipherBytes, 0, cipherBytes.Length);
         // Convert the decrypted bytes to a plain text string
         return new PiiString(Encoding.UTF8.GetString(decryptedBytes));
     }
