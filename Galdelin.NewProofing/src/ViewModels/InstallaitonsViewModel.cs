@@ -113,48 +113,12 @@ namespace Galdelin.NewProofing.ViewModels
                             // Guid.Parse throws if StateHelper.UserId is not a valid Guid; the
                             // outer catch then stops the resume.
                             StateHelper.SaveInstallation.UserId = Guid.Parse(StateHelper.UserId);
-                            // Ids are copied when the part exists; a missing part resets its id
-                            // to the default value.
-                            if(result.Account is not null)
-                            {
-                                StateHelper.SaveInstallation.AccountId = result.Account.UniqueId;
-                            }
-                            else
-                            {
-                                StateHelper.SaveInstallation.AccountId = default;
-                            }
-                            if(result.ObjectType is not null)
-                            {
-                                StateHelper.SaveInstallation.ObjectTypeId = result.ObjectType.UniqueId;
-                            }
-                            else
-                            {
-                                StateHelper.SaveInstallation.ObjectTypeId = default;
-                            }
-                            if (result.Service is not null)
-                            {
-                                StateHelper.SaveInstallation.ServiceId = result.Service.UniqueId;
-                            }
-                            else
-                            {
-                                StateHelper.SaveInstallation.ServiceId = default;
-                            }
-                            if (result.DeviceType is not null)
-                            {
-                                StateHelper.SaveInstallation.DeviceTypeId = result.DeviceType.UniqueId;
-                            }
-                            else
-                            {
-                                StateHelper.SaveInstallation.DeviceTypeId = default;
-                            }
-                            if (result.Device is not null)
-                            {
-                                StateHelper.SaveInstallation.DeviceId = result.Device.UniqueId;
-                            }
-                            else
-                            {
-                                StateHelper.SaveInstallation.DeviceId = default;
-                            }
+                            // Ids are copied when the part exists; a missing part leaves its id null.
+                            StateHelper.SaveInstallation.AccountId = result.Account?.UniqueId;
+                            StateHelper.SaveInstallation.ObjectTypeId = result.ObjectType?.UniqueId;
+                            StateHelper.SaveInstallation.ServiceId = result.Service?.UniqueId;
+                            StateHelper.SaveInstallation.DeviceTypeId = result.DeviceType?.UniqueId;
+                            StateHelper.SaveInstallation.DeviceId = result.Device?.UniqueId;
                             // This switch has no default arm, so a new EInstallationType value
                             // throws SwitchExpressionException and the installation cannot be
                             // resumed.
