@@ -364,7 +364,7 @@ public class ScanSylevexTagViewModel : ViewModelBase
                 return;
             TagActivationService.Vibrate();
             SetBeaconInfo(eventData);
-            BeaconInformation = TagActivationService.DecodeBeaconInfo(eventData);
+            BeaconInformation = decodedTag;
             IsNextBusy = false;
             IsNextEnabled = true;
             Sentry.SentrySdk.CaptureMessage("Successfully scanned Sylevex Tag.", Sentry.SentryLevel.Info);

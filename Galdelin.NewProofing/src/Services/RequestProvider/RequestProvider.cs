@@ -305,8 +305,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
                     var contents = await response.Content.ReadAsStringAsync();
                     if (string.IsNullOrEmpty(contents))
                         return default(TResult);
-                    var responseStream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false);
-                    return JsonSerializer.Deserialize<TResult>(responseStream, Options);
+                    return JsonSerializer.Deserialize<TResult>(contents, Options);
 
                 }
 
