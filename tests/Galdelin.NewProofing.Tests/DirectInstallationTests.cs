@@ -109,10 +109,7 @@ public class DirectInstallationTests
         await phone.Tap((await Walk.FillObject(phone, "2021")).ContinueCommand);
         await Walk.ChooseService(phone, "Track & Trace", "J. Jansen");
         await Walk.FillDevice(phone, "Dashboard");
-        var modules = (ModulesViewModel)(await phone.WaitForPage<ModulesPage>()).BindingContext;
-        await phone.Until(() => modules.SelectedModules?.Count > 0, "required modules chosen");
-        await phone.Tap(modules.ContinueCommand);
-        var tests = (ModuleTestViewModel)(await phone.WaitForPage<ModuleTestPage>()).BindingContext;
+        var tests = await Walk.StartModules(phone);
         await phone.Until(() => tests.IsNextEnabled, "first module passed", 60);
 
         int Runs() { lock (phone.Stored.Sync) return phone.Stored.Tests.Values.Sum(t => t.Runs.Values.Sum()); }

@@ -109,11 +109,18 @@ public static class Walk
     /// <summary>The required modules as chosen, then each test step polled until it passes.</summary>
     public static async Task RunModules(Phone phone)
     {
+        await StartModules(phone);
+        await PassTests(phone);
+    }
+
+    /// <summary>The required modules as chosen, their tests started.</summary>
+    public static async Task<ModuleTestViewModel> StartModules(Phone phone)
+    {
         var modules = await phone.WaitForPage<ModulesPage>();
         var modulesVm = (ModulesViewModel)modules.BindingContext;
         await phone.Until(() => modulesVm.SelectedModules?.Count > 0, "required modules chosen");
         await phone.Tap(modulesVm.ContinueCommand);
-        await PassTests(phone);
+        return (ModuleTestViewModel)(await phone.WaitForPage<ModuleTestPage>()).BindingContext;
     }
 
     public static async Task PassTests(Phone phone)
