@@ -82,7 +82,11 @@ namespace Galdelin.NewProofing
         public const string Development = "Development";
         public const string AppEnvironment = "AppEnvironment";
 
-        public const string Password_Dev = "<dev-password>";
+        /// <summary>
+        /// SHA-256, as upper-case hex, of the trimmed and lower-cased password that switches the
+        /// environment. Only the hash is shipped, not the password.
+        /// </summary>
+        public const string Password_Dev = "B19E45A8C367F33C4D4FCEF48C1C774FF1B1FDAED81760BE461B1F4EA2DA34B2";
         public const string WhiteLabelVarient = "Galdelin";
 
         public const string SentryDSN = "<sentry-dsn>";

@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Reflection;
+using System.Text;
 using CommunityToolkit.Maui.Views;
 using Galdelin.NewProofing.Controls;
 using Galdelin.NewProofing.Helpers;
@@ -106,6 +107,15 @@ public class SettingsTests
         await using var restarted = await phone.RestartAsync();
         await restarted.WaitForPage<HomePage>();
         Assert.Equal(B2CConstants.Tenant_Dev, StateHelper.Tenant);
+    }
+
+    /// <summary>Anyone may read the shipped app: the password is not in it, in either case.</summary>
+    [Fact]
+    public void The_development_password_is_not_in_the_shipped_app()
+    {
+        var shipped = File.ReadAllBytes(typeof(App).Assembly.Location);
+        foreach (var password in new[] { "ADMIN_PASSWORD_PLACEHOLDER", "admin_password_placeholder" })
+            Assert.Equal(-1, shipped.AsSpan().IndexOf(Encoding.Unicode.GetBytes(password)));
     }
 
     [Fact]

@@ -4,6 +4,8 @@ using Galdelin.NewProofing.ViewModels;
 using CommunityToolkit.Maui.Alerts;
 using CommunityToolkit.Maui.Core;
 using CommunityToolkit.Maui.Core.Platform;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace Galdelin.NewProofing.Views.PopUps
 {
@@ -26,9 +28,9 @@ namespace Galdelin.NewProofing.Views.PopUps
         
         private async Task DonePassword()
         {
-            // Both sides are trimmed and lower-cased, so case and surrounding spaces are ignored.
-            // An empty entry gives null Text, which never matches and shows the toast.
-            if (entry_Password.Text?.Trim().ToLower()=="ADMIN_PASSWORD_PLACEHOLDER".ToLower())
+            // The entry is trimmed and lower-cased, so case and surrounding spaces are ignored, and
+            // its hash is compared with the stored one. An empty entry never matches and shows the toast.
+            if (Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(entry_Password.Text?.Trim().ToLower() ?? ""))) == AppConstants.Password_Dev)
             {
                 // A result of true tells the caller the password was accepted. The cancel icon
                 // closes with false.
