@@ -1,6 +1,11 @@
+using Galdelin.Backend;
+using Galdelin.NewProofing.Helpers;
 using Galdelin.NewProofing.Models;
+using Galdelin.NewProofing.Services.RequestProvider;
 using Galdelin.NewProofing.ViewModels;
 using Galdelin.NewProofing.Views;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Maui.Controls;
 
 namespace Galdelin.NewProofing.Tests;
@@ -60,6 +65,32 @@ public class MessageHistoryTests
         Assert.Equal("Resetting GPS failed.", vm.FailureText);
         Assert.Contains("[toast] Web API Response Code: Conflict", phone.Screen);
         Assert.Empty(phone.Stored.Commands);
+    }
+
+    /// <summary>
+    /// The timer's poll and a command can overlap: two calls, each with its own token. The first
+    /// call's first attempt is cut off, so it is sent again 3 s later, after the second call.
+    /// </summary>
+    [Fact]
+    public async Task Overlapping_calls_each_carry_their_own_token()
+    {
+        var cutOff = new TaskCompletionSource();
+        var backend = BackendApp.Create(["--urls", "http://127.0.0.1:0"]);
+        backend.MapGet("/whoami", (HttpContext http) =>
+        {
+            var sent = http.Request.Headers.Authorization.ToString();
+            if (sent == "Bearer first" && cutOff.TrySetResult()) http.Abort();
+            return Results.Json(sent);
+        });
+        await backend.StartAsync();
+        await using var phone = await Phone.StartAsync(backend: backend);
+        var requests = ServiceHelper.GetService<IRequestProvider>();
+        var url = backend.Urls.First() + "/whoami";
+
+        var first = requests.GetAsync<string>(url, "first");
+        await cutOff.Task;
+        Assert.Equal("Bearer second", await requests.GetAsync<string>(url, "second"));
+        Assert.Equal("Bearer first", await first);
     }
 
     [Fact]

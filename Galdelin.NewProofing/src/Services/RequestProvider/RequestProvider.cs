@@ -19,8 +19,9 @@ namespace Galdelin.NewProofing.Services.RequestProvider
 {
     /// <summary>
     /// Shared client for every web-service call. Each public method renews the token if it has
-    /// expired, sets the headers on the one shared HttpClient, sends through a three-attempt retry
-    /// helper under an 80-second limit, and reports failures to Sentry, the log and a toast.
+    /// expired, sets the headers on its own HttpClient over one shared handler, sends through a
+    /// three-attempt retry helper under an 80-second limit, and reports failures to Sentry, the
+    /// log and a toast.
     /// </summary>
     public class RequestProvider : IRequestProvider
     {
@@ -42,16 +43,12 @@ namespace Galdelin.NewProofing.Services.RequestProvider
         /// </summary>
         private ILogger<RequestProvider> _logger => ServiceHelper.GetService<ILogger<RequestProvider>>();
 
-        //Shared instance of HttpClient
-        private readonly Lazy<HttpClient> _httpClient = new(() =>
+        //Shared handler under each call's HttpClient
+        private readonly Lazy<HttpMessageHandler> _httpHandler = new(() =>
         {
             // Sentry's handler sits under the client so each outgoing request is traced.
             Sentry.SentryHttpMessageHandler handler = new SentryHttpMessageHandler();
-            var client = new HttpClient(handler);
-            // Set once when the client is created. The per-call headers are set in
-            // GetOrCreateHttpClient.
-            client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-            return client;
+            return handler;
         }, LazyThreadSafetyMode.ExecutionAndPublication);
 
         public async Task<TResult> GetAsync<TResult>(string uri, string token = "")
@@ -61,8 +58,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
             if (StateHelper.TokenExpiresOn is not null && DateTimeOffset.Now >= StateHelper.TokenExpiresOn)
                 token = await ReLogin();
 
-            // The client is shared, so its default headers change for every request that follows,
-            // not just this one.
+            // The client is this call's own, so its headers reach no other request.
             var httpClient = GetOrCreateHttpClient(token);
 
             try
@@ -120,8 +116,7 @@ namespace Galdelin.NewProofing.Services.RequestProvider
             if (StateHelper.TokenExpiresOn is not null && DateTimeOffset.Now >= StateHelper.TokenExpiresOn)
                 token = await ReLogin();
 
-            // Any extra header is added on top of the shared client's defaults and stays there for
-            // later requests.
+            // Any extra header is added to this call's client only.
             var httpClient = GetOrCreateHttpClient(token);
             if (!string.IsNullOrEmpty(header))
                 AddHeaderParameter(httpClient, header);
@@ -419,12 +414,13 @@ namespace Galdelin.NewProofing.Services.RequestProvider
         }
 
         /// <summary>
-        /// Rewrites the shared client's per-call headers and returns that same instance. An empty
-        /// token clears Authorization, so no earlier caller's token is left on the client.
+        /// Creates this call's client over the shared handler and sets its headers. An empty token
+        /// sends no Authorization, and no other caller's token or header is on the client.
         /// </summary>
         private HttpClient GetOrCreateHttpClient(string token = "")
         {
-            var httpClient = _httpClient.Value;
+            var httpClient = new HttpClient(_httpHandler.Value, disposeHandler: false);
+            httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             httpClient.DefaultRequestHeaders.Authorization = !string.IsNullOrEmpty(token) ? new AuthenticationHeaderValue("Bearer", token) : null;
 
             // Add appends to any existing value, so the old subscription header is removed first
