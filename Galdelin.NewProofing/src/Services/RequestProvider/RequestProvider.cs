@@ -423,11 +423,6 @@ namespace Galdelin.NewProofing.Services.RequestProvider
             httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             httpClient.DefaultRequestHeaders.Authorization = !string.IsNullOrEmpty(token) ? new AuthenticationHeaderValue("Bearer", token) : null;
 
-            // Add appends to any existing value, so the old subscription header is removed first
-            // to keep a single value.
-            if (httpClient.DefaultRequestHeaders.Contains("X-Subscription"))
-                httpClient.DefaultRequestHeaders.Remove("X-Subscription");
-           
             httpClient.DefaultRequestHeaders.Add("X-Subscription", StateHelper.XSubscription);
 
             // Asks the server to close the connection after each response.

@@ -29,7 +29,8 @@ namespace Galdelin.NewProofing.Views.PopUps
         private async Task DonePassword()
         {
             // The entry is trimmed and lower-cased, so case and surrounding spaces are ignored, and
-            // its hash is compared with the stored one. An empty entry never matches and shows the toast.
+            // its hash is compared with the stored one. An empty entry never matches and shows the
+            // toast.
             if (Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(entry_Password.Text?.Trim().ToLower() ?? ""))) == AppConstants.Password_Dev)
             {
                 // A result of true tells the caller the password was accepted. The cancel icon
